@@ -688,10 +688,9 @@ namespace SamplePoint
 					lblImage.Text="ERROR";
 					STATE=state.NO_IMAGE;return false;
 				}
-				// Image names in the sheet are relative to the spreadsheet's folder. A path with
-				// no backslash would make LastIndexOf return -1 and Substring throw.
-				string dbase=ExcelName.Substring(0, ExcelName.LastIndexOf("\\"));
-				ImageName=dbase+"\\"+ImageName;
+				// Image names in the sheet are relative to the spreadsheet's folder.
+				string dbase=System.IO.Path.GetDirectoryName(ExcelName);
+				ImageName=System.IO.Path.Combine(dbase, ImageName);
 				if(!nxt)
 				{
 					if(!rbDBase.Checked)

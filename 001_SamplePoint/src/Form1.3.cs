@@ -369,7 +369,10 @@ namespace SamplePoint
 			switch(g)
 			{
 				case 25: gridsize = 6; mnu25.Checked = true; break;
+				case 36: gridsize = 7; mnu36.Checked = true; break;
+				case 49: gridsize = 8; mnu49.Checked = true; break;
 				case 64: gridsize = 9; mnu64.Checked = true; break;
+				case 81: gridsize = 10; mnu81.Checked = true; break;
 				case 100: gridsize = 11; mnu100.Checked = true; break;
 				case 144: gridsize = 13; mnu144.Checked = true; break;
 				case 225: gridsize = 16; mnu225.Checked = true; break;
@@ -1167,6 +1170,54 @@ namespace SamplePoint
 			N = 6;
 			// P starts every run at 0 or more, so changing the grid after any run forces a new
 			// Begin.
+			if(P >= 0)
+			{
+				MessageBox.Show("Since you changed the grid size in the middle of measurements, " +
+					"You need to begin again!");
+				P = 0;
+				txtPoint.Text = "";
+				BEGIN = false;
+			}
+		}
+
+		private void mnu36_Click(object sender, System.EventArgs e)
+		{
+			clearGrid();
+			RANDOM = false;
+			mnu36.Checked = true;
+			N = 7;
+			if(P >= 0)
+			{
+				MessageBox.Show("Since you changed the grid size in the middle of measurements, " +
+					"You need to begin again!");
+				P = 0;
+				txtPoint.Text = "";
+				BEGIN = false;
+			}
+		}
+
+		private void mnu49_Click(object sender, System.EventArgs e)
+		{
+			clearGrid();
+			RANDOM = false;
+			mnu49.Checked = true;
+			N = 8;
+			if(P >= 0)
+			{
+				MessageBox.Show("Since you changed the grid size in the middle of measurements, " +
+					"You need to begin again!");
+				P = 0;
+				txtPoint.Text = "";
+				BEGIN = false;
+			}
+		}
+
+		private void mnu81_Click(object sender, System.EventArgs e)
+		{
+			clearGrid();
+			RANDOM = false;
+			mnu81.Checked = true;
+			N = 10;
 			if(P >= 0)
 			{
 				MessageBox.Show("Since you changed the grid size in the middle of measurements, " +

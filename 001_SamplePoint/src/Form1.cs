@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using System.Data.OleDb;
 using System.Threading;
 using System.Data.SqlClient;
+using System.Linq;
 
 namespace SamplePoint
 {
@@ -247,7 +248,7 @@ namespace SamplePoint
 		/// There is one shared db for the whole process, not one per form.
 		/// </summary>
 		public static DBExcel db;
-		private System.Data.OleDb.OleDbDataReader dtr;
+		private System.Data.Common.DbDataReader dtr;
 
 		public static double KEY;
 		public static double LASTKEY;
@@ -268,16 +269,45 @@ namespace SamplePoint
         public static int WIDTH;
         public static int HEIGHT;
         public bool CDone;
-        public enum state { NONE, BLENT };
-        public enum load_state { NONE, NEW, CUR_NEXT, NEXT_CUR, BOTH };
+        public enum state { NONE, BLENT, IDLE, NO_IMAGE, IMAGE_LOADED, MEAS_MADE, NO_DATABASE = IDLE, NO_WORK = IDLE };
+        public enum load_state { NONE, NEW, CUR_NEXT, NEXT_CUR, BOTH, NOT_LOADED, LOADING, LOADED };
 
         public ArrayList ErrorList;
         public errors errorType;
-        public enum errors { MatchAll, MatchM, MatchBOX, FullerrorMsg, OneError, TwoError, ThreeError, AnyError, numWrong };
+        /// <summary>
+        /// One training mistake: the expert's class and the trainee's class.
+        /// </summary>
+        public struct errors { public string dbClass; public string uClass; }
         public static int gridsize;
         public enum q { Code, Unknown, Res }
         private bool ROK;
         private Color[] colorTable;
+
+        private int ZOOM;
+        private double scale;
+        private double pscale;
+        private double nextscale;
+        private bool is_zoomed;
+        private bool btnNextRunning;
+        private int ROTATE;
+        private int ZDIFF = 0;
+        /// <summary>
+        /// Grid divisions: points sit at i*W/N for i in 1..N-1. 11 is the 100-point grid.
+        /// </summary>
+        private int N = 11;
+        public static bool KEY_is_STR;
+        public static int SNAPVALUE = 8;
+        /// <summary>
+        /// Class button names, read as btn[1..30] and by getIndex as btn[1..31].
+        /// </summary>
+        public static string[] btn = Enumerable.Repeat("", 32).ToArray();
+        public static double[] Average = new double[31];
+        public static double[] Stdv = new double[31];
+        public static string LOADTHISFILE = "";
+        public static bool IGNORE;
+        public static bool error;
+        public static int RandNum;
+        public static double mindist;
 
 		/// <summary>
 		/// Field initializers such as Meas, xPoint and r run before this body. They already exist
@@ -293,6 +323,23 @@ namespace SamplePoint
 		/// managed objects they hold may already have been finalized. The base class is disposed
 		/// last, after this form's own resources.
 		/// </summary>
+		/// <summary>
+		/// Keeps the colour of the full-size image at every sample point, indexed like getStr
+		/// and ColorCross. The crosses leave the centre pixel untouched.
+		/// </summary>
+		private void setColorTable()
+		{
+			int count = RANDOM ? N : (N - 1) * (N - 1);
+			double ratio = (double)BIG_CUR_IMAGE.Width / (double)pbox.Width;
+			colorTable = new Color[count];
+			for (int p = 0; p < count; p++)
+			{
+				int x = RANDOM ? xPoint[p] : xPoint[p / (N - 1)];
+				int y = RANDOM ? yPoint[p] : yPoint[p % (N - 1)];
+				colorTable[p] = BIG_CUR_IMAGE.GetPixel((int)(x * ratio), (int)(y * ratio));
+			}
+		}
+
 		protected override void Dispose( bool disposing )
 		{
 			if( disposing )

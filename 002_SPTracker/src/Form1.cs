@@ -85,6 +85,12 @@ namespace SPTracker
             }
         }
 
+        [STAThread]
+        static void Main()
+        {
+            Application.Run(new Form1());
+        }
+
         public void getPacket()
         {
             int obj = 42;
