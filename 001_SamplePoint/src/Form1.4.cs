@@ -1071,9 +1071,10 @@ namespace SamplePoint
                         {
                             break;          
                         }
-                            // Every read label goes to the RGB file, including labels that do not
-                            // match a button. col, however, counts only labels that match.
-                            totalw.WriteLine(S1);
+                            // Every read cell, its label with its R, G, B, goes to the RGB file,
+                            // including labels that do not match a button. col, however, counts
+                            // only labels that match.
+                            totalw.WriteLine(DB[j]);
                             totCount++;
                             col++;
                             if (btn[1] != null && btn[1].Equals(S1))
