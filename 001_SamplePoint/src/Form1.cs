@@ -319,11 +319,6 @@ namespace SamplePoint
 		}
 
 		/// <summary>
-		/// Owned components are released only when disposing is true. On the finalizer path the
-		/// managed objects they hold may already have been finalized. The base class is disposed
-		/// last, after this form's own resources.
-		/// </summary>
-		/// <summary>
 		/// Keeps the colour of the full-size image at every sample point, indexed like getStr
 		/// and ColorCross. The crosses leave the centre pixel untouched.
 		/// </summary>
@@ -340,6 +335,11 @@ namespace SamplePoint
 			}
 		}
 
+		/// <summary>
+		/// Owned components are released only when disposing is true. On the finalizer path the
+		/// managed objects they hold may already have been finalized. The base class is disposed
+		/// last, after this form's own resources.
+		/// </summary>
 		protected override void Dispose( bool disposing )
 		{
 			if( disposing )
