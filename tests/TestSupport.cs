@@ -64,12 +64,33 @@ static class UI
 		};
 	}
 
+	static bool answering;
+	[ThreadStatic] static System.Windows.Forms.Timer guard;
+
+	/// <summary>
+	/// Closes, after a few seconds, a modal form that opens outside Modal, so that a test whose
+	/// job went wrong fails instead of waiting forever. One guard per test thread.
+	/// </summary>
+	public static void Guard()
+	{
+		if (guard != null) return;
+		guard = new System.Windows.Forms.Timer { Interval = 3000 };
+		guard.Tick += (s, e) =>
+		{
+			Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
+			if (!answering && top != null) { Console.WriteLine("Closed an unexpected dialog: " + Says(top)); top.Close(); }
+		};
+		guard.Start();
+	}
+
 	/// <summary>
 	/// Runs action while a timer hands each modal form that opens to the next answer; once the
 	/// answers are used up a form is closed. Returns what every modal form said, in order.
 	/// </summary>
 	public static List<string> Modal(Action action, params Func<Form, bool>[] answers)
 	{
+		Guard();
+		answering = true;
 		var seen = new List<string>();
 		var queue = new Queue<Func<Form, bool>>(answers);
 		var t = new System.Windows.Forms.Timer { Interval = 50 };
@@ -84,7 +105,7 @@ static class UI
 		};
 		t.Start();
 		try { action(); }
-		finally { t.Stop(); t.Dispose(); }
+		finally { t.Stop(); t.Dispose(); answering = false; }
 		return seen;
 	}
 }
