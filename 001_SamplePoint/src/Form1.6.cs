@@ -699,7 +699,9 @@ namespace SamplePoint
         private void mnuTracker_Click(object sender, EventArgs e)
         {
             String fn;
-            fn = init_Path + "\\" + "SPTracker.exe";
+            // Path.Combine: under Mono a backslash in this path makes mono look for the tracker's
+            // config and libraries in the wrong folder, and the tracker dies loading its icon.
+            fn = Path.Combine(init_Path, "SPTracker.exe");
             // If the socket cannot be set up, SPTRACK is left false, so later send calls do
             // nothing.
             try
