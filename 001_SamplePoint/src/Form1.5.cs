@@ -1260,10 +1260,10 @@ public partial class Form1 : System.Windows.Forms.Form{
 		BIG_CUR_IMAGE = tempBM;
 
 		int NW, NH;
-		// The lightened full image is redrawn at the current scale so the displayed copy matches
-		// the new BIG_CUR_IMAGE.
-		NW = (int)(BIG_CUR_IMAGE.Width*scale);
-		NH = (int)(BIG_CUR_IMAGE.Height*scale);
+		// The lightened full image is redrawn at the fitted scale CUR_SCALE (not the zoomed scale)
+		// so the displayed copy matches the new BIG_CUR_IMAGE.
+		NW = (int)(BIG_CUR_IMAGE.Width*CUR_SCALE);
+		NH = (int)(BIG_CUR_IMAGE.Height*CUR_SCALE);
 		Map = new System.Drawing.Bitmap(NW, NH);
 		newB = System.Drawing.Graphics.FromImage((System.Drawing.Image)Map);
 		newB.DrawImage((System.Drawing.Image)BIG_CUR_IMAGE, 0, 0, NW, NH);

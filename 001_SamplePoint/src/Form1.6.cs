@@ -396,8 +396,8 @@ namespace SamplePoint
             bmp = BitmapFromBitmapData(data);
             BIG_CUR_IMAGE = bmp;
 
-            int Width = (int)((BIG_CUR_IMAGE.Width) * (scale));
-            int Height = (int)((BIG_CUR_IMAGE.Height) * (scale));
+            int Width = (int)((BIG_CUR_IMAGE.Width) * (CUR_SCALE));
+            int Height = (int)((BIG_CUR_IMAGE.Height) * (CUR_SCALE));
             saveBmp = new Bitmap(Width, Height);
             g = Graphics.FromImage(saveBmp);
             g.DrawImage(BIG_CUR_IMAGE, 0, 0, Width, Height);
