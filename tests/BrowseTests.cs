@@ -14,10 +14,9 @@ public class BrowseTests
 	[Fact]
 	public void J1_Start_shows_the_window_and_reads_SamplePoint_ini()
 	{
-		string ini = Path.Combine(Application.StartupPath, "SamplePoint.ini");
-		File.WriteAllText(ini, "SNAPZOOM = ON\nSNAPVALUE = 12\nCOLORVALUE = 0, 255, 255\n");
-		try
+		Make.KeepIni(() =>
 		{
+			File.WriteAllText(Path.Combine(Application.StartupPath, "SamplePoint.ini"), "SNAPZOOM = ON\nSNAPVALUE = 12\nCOLORVALUE = 0, 255, 255\n");
 			var f = new Form1();
 			f.Show();
 			Assert.Equal(new[] { "File", "Preload", "Grid", "Buttons", "Snap Zoom", "Display", "Help" },
@@ -29,8 +28,7 @@ public class BrowseTests
 			Assert.True(UI.Menu(f, "mnuTeal").Checked);
 			Assert.Equal(Color.FromArgb(0, 255, 255).ToArgb(), f.ACTIVECOLOR.ToArgb());
 			f.Close();
-		}
-		finally { File.Delete(ini); }
+		});
 	}
 
 	[Fact]

@@ -40,16 +40,6 @@ public class PointTests
 		return f.BIG_CUR_IMAGE.GetPixel(x + 10, y).ToArgb();
 	}
 
-	/// <summary>One 800x600 image (left | right) in a workbook with all the columns Begin writes.</summary>
-	static string Survey()
-	{
-		string dir = Make.Dir();
-		Make.Image(dir, "img1.png", Left, Right);
-		return Make.Workbook(dir, Make.Columns, Enumerable.Range(1, 30).Select(k => k == 1
-			? new object[] { 1, "img1.png", null, null, null, null, null, "F", 1, null, null, null }
-			: new object[] { null, null, null, null, null, null, null, null, k, null, null, null }).ToArray());
-	}
-
 	static Form1 Begun(string xls)
 	{
 		Form1 f = Make.Open(xls);
@@ -66,7 +56,7 @@ public class PointTests
 	[Fact]
 	public void J6_Grid_menu_and_random_dialog_choose_the_sample_points()
 	{
-		string xls = Survey();
+		string xls = Make.Survey(1);
 		Form1 f = Make.Open(xls);
 		UI.Menu(f, "mnu36").PerformClick();
 		Assert.Empty(UI.Modal(() => UI.Click(f, "btnBegin")));
@@ -83,7 +73,7 @@ public class PointTests
 	[Fact]
 	public void Random_points_that_cannot_be_placed_are_reported_and_Begin_stops()
 	{
-		string xls = Survey();
+		string xls = Make.Survey(1);
 		Form1 f = Make.Open(xls);
 		UI.Modal(() => UI.Menu(f, "mnuRandom").PerformClick(), UI.Fill("btnOK", "txtNum", "20", "txtDist", "5000"));
 		var said = UI.Modal(() => UI.Click(f, "btnBegin"));
@@ -96,7 +86,7 @@ public class PointTests
 	[Fact]
 	public void J7_Begin_stamps_the_points_saves_the_layout_and_zooms_on_point_1()
 	{
-		string xls = Survey();
+		string xls = Make.Survey(1);
 		Form1 f = Begun(xls);
 		PictureBox pb = Pbox(f);
 		Assert.Equal("0", Cell(xls, "ROTATE"));
@@ -115,7 +105,7 @@ public class PointTests
 	[Fact]
 	public void Begin_asks_before_overwriting_data_and_a_grid_change_mid_run_restarts()
 	{
-		string xls = Survey();
+		string xls = Make.Survey(1);
 		Form1 f = Begun(xls);
 		UI.Click(f, "btnGrass");
 		var said = UI.Modal(() => UI.Menu(f, "mnu25").PerformClick());
@@ -131,7 +121,7 @@ public class PointTests
 	[Fact]
 	public void J8_Class_buttons_keys_and_num_pad_save_label_and_colour_then_say_all_done()
 	{
-		string xls = Survey();
+		string xls = Make.Survey(1);
 		Form1 f = Begun(xls);
 		UI.Click(f, "btnGrass");
 		Assert.Equal("2", Text(f, "txtPoint"));
@@ -153,7 +143,7 @@ public class PointTests
 	[Fact]
 	public void SavePoint_asks_before_overwriting_a_classified_point()
 	{
-		string xls = Survey();
+		string xls = Make.Survey(1);
 		Form1 f = Begun(xls);
 		UI.Click(f, "btnGrass");
 		UI.Click(f, "btnBack");
@@ -169,7 +159,7 @@ public class PointTests
 	[Fact]
 	public void J9_Back_returns_to_the_previous_point_and_Restart_jumps_to_point_N()
 	{
-		string xls = Survey();
+		string xls = Make.Survey(1);
 		Form1 f = Begun(xls);
 		UI.Click(f, "btnGrass");
 		UI.Click(f, "btnBack");
@@ -189,7 +179,7 @@ public class PointTests
 	[Fact]
 	public void Restart_and_Back_refuse_bad_points_with_a_message()
 	{
-		Form1 f = Begun(Survey());
+		Form1 f = Begun(Make.Survey(1));
 		var txtPT = UI.Ctl<TextBox>(f, "txtPT");
 		txtPT.Text = "abc";
 		var said = UI.Modal(() => UI.Click(f, "btnRestart"));
@@ -207,9 +197,7 @@ public class PointTests
 	[Fact]
 	public void J10_Right_click_wheel_keys_block_zoom_and_snap_zoom_change_the_view()
 	{
-		string ini = Path.Combine(Application.StartupPath, "SamplePoint.ini");
-		string saved = File.Exists(ini) ? File.ReadAllText(ini) : null;
-		Form1 f = Make.Open(Survey());
+		Form1 f = Make.Open(Make.Survey(1));
 		PictureBox pb = Pbox(f);
 		pb.Refresh();
 		UI.Click(f, "btnLines");
@@ -235,18 +223,14 @@ public class PointTests
 		Assert.Equal(0, Count(pb.Image, Right));
 		Assert.All(Pixels(pb.Image), p => Assert.Contains(p, new[] { Left.ToArgb(), Color.Yellow.ToArgb(), 0 }));
 
-		try
+		Make.KeepIni(() =>
 		{
 			UI.Modal(() => UI.Menu(f, "mnuSNAP_ON").PerformClick(), UI.Fill("btnOK", "txtSnap", "12"));
 			UI.Click(f, "btnGrass");
 			Assert.Equal("12", Text(f, "txtZoom"));
-			Assert.Contains("SNAPVALUE = 12", File.ReadAllText(ini));
-		}
-		finally
-		{
-			if (saved == null) File.Delete(ini); else File.WriteAllText(ini, saved);
-			f.Close();
-		}
+			Assert.Contains("SNAPVALUE = 12", File.ReadAllText(Path.Combine(Application.StartupPath, "SamplePoint.ini")));
+		});
+		f.Close();
 	}
 
 	[Fact]
@@ -263,7 +247,7 @@ public class PointTests
 	[Fact]
 	public void J11_Lighten_darken_contrast_restore_and_rotate_change_the_image()
 	{
-		Form1 f = Begun(Survey());
+		Form1 f = Begun(Make.Survey(1));
 		PictureBox pb = Pbox(f);
 		// A tool, then a right click to the whole picture: a pixel of each half as shown, then Restore.
 		Func<string, int[]> after = b =>

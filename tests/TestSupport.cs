@@ -152,7 +152,7 @@ static class Make
 		return path;
 	}
 
-	/// <summary>n images (red | blue) and a workbook listing them as KEY 1..n, buttons by default.</summary>
+	/// <summary>n images (red | blue) and a workbook with every column listing them as KEY 1..n, buttons by default.</summary>
 	public static string Survey(int n, string dir = null)
 	{
 		dir = dir ?? Dir();
@@ -160,9 +160,9 @@ static class Make
 		for (int k = 1; k <= Math.Max(n, 30); k++)
 		{
 			if (k <= n) Image(dir, "img" + k + ".png", Color.FromArgb(200, 10 * k, 0), Color.FromArgb(0, 0, 200));
-			rows.Add(new object[] { k <= n ? (object)k : null, k <= n ? "img" + k + ".png" : null, k == 1 ? "F" : null, k });
+			rows.Add(new object[] { k <= n ? (object)k : null, k <= n ? "img" + k + ".png" : null, null, null, null, null, null, k == 1 ? "F" : null, k, null, null, null });
 		}
-		return Workbook(dir, "KEY, IMAGE, Custom, BtnKey", rows.ToArray());
+		return Workbook(dir, Columns, rows.ToArray());
 	}
 
 	/// <summary>A shown Form1 with the workbook opened the way File > Open Database opens it.</summary>
@@ -182,6 +182,15 @@ static class Make
 	{
 		Thread.Sleep(200);
 		for (int i = 0; f.alive && i < 400; i++) { Application.DoEvents(); Thread.Sleep(25); }
+	}
+
+	/// <summary>Runs a test that writes SamplePoint.ini (beside the test host) and puts the file back as it was.</summary>
+	public static void KeepIni(Action test)
+	{
+		string ini = Path.Combine(Application.StartupPath, "SamplePoint.ini");
+		string before = File.Exists(ini) ? File.ReadAllText(ini) : null;
+		try { test(); }
+		finally { if (before != null) File.WriteAllText(ini, before); else File.Delete(ini); }
 	}
 
 	/// <summary>The cells of one row of DATA, read back from the file by a new connection.</summary>
