@@ -24,7 +24,16 @@ public class TrackerTests
 	{
 		SPTracker.Form1 t = null;
 		var shown = new ManualResetEvent(false);
-		var th = new Thread(() => { t = new SPTracker.Form1(); t.Shown += (s, e) => shown.Set(); Application.Run(t); });
+		var th = new Thread(() =>
+		{
+			t = new SPTracker.Form1();
+			t.Shown += (s, e) => shown.Set();
+			// An exception in the tracker's timer leaves Application.Run: it is printed and the loop
+			// goes on, so that the test fails instead of waiting on a tracker that no longer answers.
+			for (;;)
+				try { Application.Run(t); return; }
+				catch (Exception e) { Console.WriteLine(e); }
+		});
 		th.SetApartmentState(ApartmentState.STA);
 		th.IsBackground = true;
 		th.Start();
@@ -154,7 +163,12 @@ public class TrackerTests
 		SPTracker.Form1 t = StartTracker();
 		try
 		{
-			string img = Make.Image(Make.Dir(), "a.png", Color.FromArgb(200, 100, 50), Color.FromArgb(0, 0, 200));
+			// A bitmap file that stores no resolution (libgdiplus reads 0 dpi).
+			string img = Path.ChangeExtension(Make.Image(Make.Dir(), "a.png", Color.FromArgb(200, 100, 50), Color.FromArgb(0, 0, 200)), "bmp");
+			using (var b = new Bitmap(Path.ChangeExtension(img, "png"))) b.Save(img, System.Drawing.Imaging.ImageFormat.Bmp);
+			byte[] bytes = File.ReadAllBytes(img);
+			Array.Clear(bytes, 38, 8);
+			File.WriteAllBytes(img, bytes);
 			Send("LOAD:" + img);
 			Assert.True(Wait(() => Near(Pixel(t, 0.1, 0.5), 200, 100, 50)));
 			// A yellow stamp at (100, 100), then a zoom there: block zoom by 8 + 4. The tracker keeps

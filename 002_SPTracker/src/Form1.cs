@@ -211,7 +211,10 @@ namespace SPTracker
         public static Bitmap ConvertToRGB(Bitmap original)
         {
             Bitmap newBmp = new Bitmap(original.Width, original.Height, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
-            newBmp.SetResolution(original.HorizontalResolution, original.VerticalResolution);
+            // libgdiplus reports 0 dpi for an image that stores no resolution, and SetResolution
+            // refuses 0: such an image keeps the new bitmap's own resolution.
+            if (original.HorizontalResolution > 0 && original.VerticalResolution > 0)
+                newBmp.SetResolution(original.HorizontalResolution, original.VerticalResolution);
             Graphics g = Graphics.FromImage(newBmp);
             g.DrawImageUnscaled(original, 0, 0);
             g.Dispose();
