@@ -54,7 +54,7 @@ public class ProgramTests
 	}
 
 	[Fact]
-	public void J20_Check_for_update_compares_with_the_server_version()
+	public void Update_check_compares_with_the_server_version()
 	{
 		string version = "SamplePoint 1.61\n";
 		IWebProxy old = WebRequest.DefaultWebProxy;

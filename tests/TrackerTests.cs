@@ -96,7 +96,7 @@ public class TrackerTests
 	}
 
 	[Fact]
-	public void J18_Start_tracker_runs_SPTracker_exe_from_the_classifiers_folder()
+	public void Start_tracker_runs_SPTracker_exe_from_the_classifiers_folder()
 	{
 		var f = new Form1();
 		f.Show();
@@ -137,7 +137,7 @@ public class TrackerTests
 	}
 
 	[Fact]
-	public void J18_Image_tools_and_Next_reach_the_tracker()
+	public void Image_tools_and_Next_reach_the_tracker()
 	{
 		SPTracker.Form1 t = StartTracker();
 		try
