@@ -63,7 +63,8 @@ public class PointTests
 		Assert.Equal("36", Cell(xls, "GridSize"));
 		Assert.Equal(36 * CrossPixels, Count(f.BIG_CUR_IMAGE, Color.Yellow) + Count(f.BIG_CUR_IMAGE, f.ACTIVECOLOR));
 
-		UI.Modal(() => UI.Menu(f, "mnuRandom").PerformClick(), UI.Fill("btnOK", "txtNum", "20", "txtDist", "10"));
+		// Begin while zoomed on point 1: the distance still counts at the fitted scale.
+		UI.Modal(() => UI.Menu(f, "mnuRandom").PerformClick(), UI.Fill("btnOK", "txtNum", "20", "txtDist", "40"));
 		var said = UI.Modal(() => UI.Click(f, "btnBegin"), UI.Press("No"));
 		Assert.Equal("20", Cell(xls, "GridSize"));
 		Assert.DoesNotContain(said, s => s.Contains("NOT possible"));
@@ -230,6 +231,30 @@ public class PointTests
 			Assert.Equal("12", Text(f, "txtZoom"));
 			Assert.Contains("SNAPVALUE = 12", File.ReadAllText(Path.Combine(Application.StartupPath, "SamplePoint.ini")));
 		});
+		f.Close();
+	}
+
+	[Fact]
+	public void View_tools_and_button_loading_wait_for_a_database()
+	{
+		var f = new Form1();
+		f.Show();
+		var said = UI.Modal(() =>
+		{
+			foreach (string b in new[] { "btnBegin", "btnFit", "Lighten", "Darken" }) UI.Click(f, b);
+			Key(f, Keys.Up);
+			Key(f, Keys.Down);
+			f.OnMouseWheel(Pbox(f), new MouseEventArgs(MouseButtons.None, 0, 0, 0, 120));
+			UI.Menu(f, "mnuLoadDefault").PerformClick();
+			UI.Menu(f, "munLoadCustom").PerformClick();
+		});
+		Assert.Equal(Enumerable.Repeat("ERROR|You must first select an Excel SamplePoint DataBase!", 2), said);
+		string xls = Make.Survey(1);
+		UI.Set(f, "ExcelName", xls);
+		UI.Modal(() => f.doLoadDB(xls));
+		Make.Settle(f);
+		Assert.Empty(UI.Modal(() => UI.Click(f, "btnBegin")));
+		Assert.Equal("1", Text(f, "txtPoint"));
 		f.Close();
 	}
 

@@ -624,9 +624,9 @@ namespace SamplePoint
 			lblKEY.Text=KEY.ToString();
 			if(!alive&&PreLoad)//pre-loading
 			{
-				Thread load_next=new Thread(new ThreadStart(loadAHD));
-				load_next.IsBackground=true;
-				load_next.Start();
+				next=new Thread(new ThreadStart(loadAHD));
+				next.IsBackground=true;
+				next.Start();
 			}
 		}//end of goto image
 

@@ -12,7 +12,7 @@ namespace SamplePoint
 	{
 		private void zoom(int X, int Y, double Z)
 		{
-			if(STATE == state.NO_IMAGE)
+			if(STATE == state.NO_DATABASE || STATE == state.NO_IMAGE)
 				return;
 
 			clear();
@@ -172,7 +172,7 @@ namespace SamplePoint
 		/// </summary>
 		public void reload()
 		{
-			if(STATE == state.NO_IMAGE || STATE == state.NO_IMAGE)
+			if(STATE == state.NO_DATABASE || STATE == state.NO_IMAGE)
 				return;
 
 			clear();
@@ -260,6 +260,7 @@ namespace SamplePoint
 		/// </summary>
 		private void getSavedData()
 		{
+			while(alive || (next != null && next.IsAlive)) Thread.Sleep(DBLimit);
 			db.Open();
 			string cmd;
 			if(!KEY_is_STR)
@@ -615,7 +616,7 @@ namespace SamplePoint
             txtError.Visible = false;
             btnSaveResults.Visible = false;
 
-			if(STATE == state.NO_IMAGE)
+			if(STATE == state.NO_DATABASE || STATE == state.NO_IMAGE)
 				return;
 
 			// In random mode setXYRand fills the points, and ROK false cancels Begin.

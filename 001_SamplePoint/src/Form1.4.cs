@@ -390,6 +390,7 @@ namespace SamplePoint
         {
             // Writes how many sample points this image has, either (N-1)^2 for a grid or N for
             // random. Readers use this GridSize to know how many Point columns to fetch.
+            while (alive || (next != null && next.IsAlive)) { System.Threading.Thread.Sleep(DBLimit); }
             dtr.Close();
             int G;
             db.Open();

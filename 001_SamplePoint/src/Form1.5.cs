@@ -416,7 +416,7 @@ public partial class Form1 : System.Windows.Forms.Form{
 
 	private void mnuLoadDefault_Click(System.Object sender, System.EventArgs e){
 
-		if (STATE== state.NO_IMAGE){
+		if (STATE == state.NO_DATABASE || STATE == state.NO_IMAGE){
 			System.Windows.Forms.MessageBox.Show("You must first select an Excel SamplePoint DataBase!","ERROR");
 			return;
 		}
@@ -449,7 +449,7 @@ public partial class Form1 : System.Windows.Forms.Form{
 
 	private void doLoadBTN(string inFile){
       error=false;
-	  if (STATE== state.NO_IMAGE){
+	  if (STATE == state.NO_DATABASE || STATE == state.NO_IMAGE){
 		System.Windows.Forms.MessageBox.Show("You must first select an Excel SamplePoint DataBase!","ERROR");
 		return;
 	  }
@@ -544,7 +544,7 @@ public partial class Form1 : System.Windows.Forms.Form{
 
 	private void munLoadCustom_Click(System.Object sender, System.EventArgs e){
        error=false;
-	  if (STATE== state.NO_IMAGE){
+	  if (STATE == state.NO_DATABASE || STATE == state.NO_IMAGE){
 		System.Windows.Forms.MessageBox.Show("You must first select an Excel SamplePoint DataBase!","ERROR");
 		return;
 	  }
@@ -1028,9 +1028,9 @@ public partial class Form1 : System.Windows.Forms.Form{
 	private void setXYRand(int noTrys){
 		int j, J;
 		double  temp;
-		// mindist is scaled into display pixels and then squared, to match the squared distances
-		// computed below.
-		double dist = mindist*scale;
+		// mindist is scaled into display pixels at the fitted scale CUR_SCALE (not the zoomed
+		// scale) and then squared, to match the squared distances computed below.
+		double dist = mindist*CUR_SCALE;
                 dist *= dist;
 
 
@@ -1101,7 +1101,7 @@ public partial class Form1 : System.Windows.Forms.Form{
 	public void OnMouseWheel(object sender, System.Windows.Forms.MouseEventArgs e){
 		double z;
 		int ZI=0;
-               if (STATE== state.NO_IMAGE || STATE == state.NO_IMAGE){return;}
+               if (STATE == state.NO_DATABASE || STATE == state.NO_IMAGE){return;}
 
 		e.ToString();
 		if( e.Delta < 0 ){
@@ -1235,7 +1235,7 @@ public partial class Form1 : System.Windows.Forms.Form{
 
 
 	private void alterImage(int x) {
-		if (STATE== state.NO_IMAGE) {return;}
+		if (STATE == state.NO_DATABASE || STATE == state.NO_IMAGE) {return;}
 		int QQ, max;
 		Bitmap Map;
 		Graphics newB;

@@ -822,7 +822,7 @@ namespace SamplePoint
 
             if (total_points != 0)
             {
-                fpercent = MaxZ * sum_correct / total_points;
+                fpercent = 100.0 * sum_correct / total_points;
             }
             else
             {
