@@ -249,10 +249,7 @@ public class PointTests
 			UI.Menu(f, "munLoadCustom").PerformClick();
 		});
 		Assert.Equal(Enumerable.Repeat("ERROR|You must first select an Excel SamplePoint DataBase!", 2), said);
-		string xls = Make.Survey(1);
-		UI.Set(f, "ExcelName", xls);
-		UI.Modal(() => f.doLoadDB(xls));
-		Make.Settle(f);
+		Make.Open(Make.Survey(1), null, f);
 		Assert.Empty(UI.Modal(() => UI.Click(f, "btnBegin")));
 		Assert.Equal("1", Text(f, "txtPoint"));
 		f.Close();

@@ -165,11 +165,10 @@ static class Make
 		return Workbook(dir, Columns, rows.ToArray());
 	}
 
-	/// <summary>A shown Form1 with the workbook opened the way File > Open Database opens it.</summary>
-	public static Form1 Open(string xls, List<string> said = null)
+	/// <summary>A shown Form1 (a new one unless given) with the workbook opened the way File > Open Database opens it.</summary>
+	public static Form1 Open(string xls, List<string> said = null, Form1 f = null)
 	{
-		var f = new Form1();
-		f.Show();
+		if (f == null) { f = new Form1(); f.Show(); }
 		UI.Set(f, "ExcelName", xls);
 		List<string> s = UI.Modal(() => f.doLoadDB(xls));
 		if (said != null) said.AddRange(s);
