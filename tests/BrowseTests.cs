@@ -1,6 +1,8 @@
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using SamplePoint;
 using Xunit;
@@ -95,15 +97,21 @@ public class BrowseTests
 	}
 
 	[Fact]
-	public void Go_to_KEY_ignores_an_empty_entry_and_reports_an_unknown_KEY()
+	public void Go_to_KEY_ignores_an_empty_entry_and_reports_an_unknown_KEY_or_a_missing_image()
 	{
-		Form1 f = Make.Open(Make.Survey(3));
+		string xls = Make.Survey(3);
+		Form1 f = Make.Open(xls);
 		Make.Settle(f);
 		var said = UI.Modal(() => UI.Menu(f, "menuItem5").PerformClick(), UI.Fill("btnOK", "txtKEY", ""));
 		Assert.Equal(new[] { "GetKey" }, said);
 		Assert.Equal("1", Key(f));
 		said = UI.Modal(() => UI.Menu(f, "menuItem5").PerformClick(), UI.Fill("btnOK", "txtKEY", "99"));
 		Assert.Contains(said, s => s.Contains("This KEY was not found!"));
+		File.Delete(Path.Combine(Path.GetDirectoryName(xls), "img2.png"));
+		said = UI.Modal(() => UI.Menu(f, "menuItem5").PerformClick(), UI.Fill("btnOK", "txtKEY", "2"));
+		Assert.Contains(said, s => s.Contains("Wrong image type or missing image from KEY = 2"));
+		Assert.Equal("ERROR", Key(f));
+		Assert.Null(UI.Ctl<PictureBox>(f, "pbox").Image);
 		f.Close();
 	}
 
@@ -139,7 +147,58 @@ public class BrowseTests
 		Make.Open(Path.Combine(dir, "other.xls"), said).Close();
 		Assert.Contains(said, s => s.Contains("This is a badly formed database!!!"));
 		Assert.Contains(OpenSays("KEY, IMAGE", new object[] { 1, null }), s => s.Contains("Image is missing from KEY = 1"));
-		Assert.Contains(OpenSays("KEY, IMAGE", new object[] { 1, "gone.png" }), s => s.Contains("Wrong image type or missing image from KEY = 1"));
+		// Without its first image the database is open with no image, and Next goes on.
+		string xls = Make.Survey(2);
+		File.Delete(Path.Combine(Path.GetDirectoryName(xls), "img1.png"));
+		said.Clear();
+		Form1 f = Make.Open(xls, said);
+		Assert.Contains(said, s => s.Contains("Wrong image type or missing image from KEY = 1"));
+		Assert.Equal("ERROR", Key(f));
+		Assert.Null(UI.Ctl<PictureBox>(f, "pbox").Image);
+		UI.Click(f, "btnNext");
+		Assert.Equal("2", Key(f));
+		f.Close();
+	}
+
+	[Fact]
+	public void Preload_leaves_a_missing_IMAGE_cell_to_Next()
+	{
+		string xls = Make.Survey(3);
+		var db = new DBExcel(xls);
+		db.Open();
+		db.UpDate("UPDATE DATA SET IMAGE = ? WHERE KEY = ?", null, 2);
+		db.Close();
+		var said = new System.Collections.Generic.List<string>();
+		Form1 f = Make.Open(xls, said);
+		Assert.Equal("1", Key(f));
+		Assert.DoesNotContain(said, s => s.Contains("Image is missing"));
+		said = UI.Modal(() => UI.Click(f, "btnNext"));
+		Assert.Contains(said, s => s.Contains("Image is missing from KEY = 2"));
+		UI.Click(f, "btnNext");
+		Assert.Equal("3", Key(f));
+		f.Close();
+	}
+
+	[Fact]
+	public void Next_stops_a_preload_that_does_not_finish_and_reads_the_image_itself()
+	{
+		string xls = Make.Survey(3);
+		// The preload that opening starts waits for the workbook, which this thread holds.
+		object workbook = typeof(JetExcel.ExcelConnection).GetField("fileLock", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+		var f = new Form1();
+		f.Show();
+		Monitor.Enter(workbook);
+		try
+		{
+			UI.Set(f, "ExcelName", xls);
+			UI.Modal(() => f.doLoadDB(xls));
+			for (int i = 0; Form1.lstate != Form1.load_state.LOADING && i < 200; i++) Thread.Sleep(25);
+			UI.Click(f, "btnNext");
+			Assert.Equal("2", Key(f));
+		}
+		finally { Monitor.Exit(workbook); }
+		Make.Settle(f);
+		f.Close();
 	}
 
 	[Fact]

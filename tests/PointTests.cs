@@ -231,6 +231,9 @@ public class PointTests
 			Assert.Equal("12", Text(f, "txtZoom"));
 			Assert.Contains("SNAPVALUE = 12", File.ReadAllText(Path.Combine(Application.StartupPath, "SamplePoint.ini")));
 		});
+		UI.Ctl<TextBox>(f, "txtZoom").Text = "";
+		Key(f, Keys.Up);	// an empty zoom box zooms by 1
+		Assert.Equal("1", Text(f, "txtZoom"));
 		f.Close();
 	}
 

@@ -106,6 +106,10 @@ public class TrackerTests
 			UI.Menu(f, "mnuTracker").PerformClick();
 			// The started tracker listens on 9023, bound after this socket, so it takes the datagrams.
 			Assert.True(Wait(() => !Reaches(before)));
+			// A datagram that is no command leaves it listening.
+			Send("hello");
+			Thread.Sleep(500);
+			Assert.False(Reaches(before));
 			// It keeps only the last datagram: give it time to act on EXIT before probing again.
 			Send("EXIT:");
 			Thread.Sleep(1000);
@@ -178,6 +182,14 @@ public class TrackerTests
 			Send("ZOOM:100,100,8,1,100,100");
 			Assert.True(Wait(() => Zoom(t) == "12"));
 			Assert.True(Wait(() => Enumerable.Range(0, 100).Any(i => Pixel(t, i / 100.0, 0.5).ToArgb() == Color.Yellow.ToArgb())));
+			// Block zoom by 12 around (370, 300) shows image columns 337..403, blue from 400 on.
+			Send("ZOOM:0,0,8,1,370,300");
+			Assert.True(Wait(() => Enumerable.Range(80, 20).Any(i => Near(Pixel(t, i / 100.0, 0.5), 0, 0, 200))));
+			// A stamp at the left edge: the arms that fit are drawn.
+			Send("STAMP:5,300,1");
+			Thread.Sleep(300);
+			Send("ZOOM:0,0,8,1,5,300");
+			Assert.True(Wait(() => Enumerable.Range(0, 50).Any(i => Pixel(t, i / 100.0, 0.5).ToArgb() == Color.Yellow.ToArgb())));
 			// Zoom Adder > 0: the same zoom is no longer raised.
 			On(t, () => { ((ToolStripMenuItem)UI.Get(t, "mnu0")).PerformClick(); return 0; });
 			Send("ZOOM:100,100,8,1,100,100");
@@ -190,6 +202,14 @@ public class TrackerTests
 			Assert.True(Wait(() => Near(Pixel(t, 0.1, 0.5), 213, 91, 45)));
 			Send("LCONTRAST:");
 			Assert.True(Wait(() => Near(Pixel(t, 0.1, 0.5), 195, 98, 48)));
+			// An image that cannot be opened shows nothing, and what follows waits for the next LOAD.
+			Send("LOAD:" + img + ".gone");
+			Assert.True(Wait(() => On(t, () => UI.Ctl<PictureBox>(t, "pbox").Image == null)));
+			Send("ZOOM:100,100,2,1,100,100");
+			Thread.Sleep(500);
+			Assert.Equal("8", Zoom(t));
+			Send("LOAD:" + img);
+			Assert.True(Wait(() => Near(Pixel(t, 0.1, 0.5), 200, 100, 50)));
 			Send("EXIT:");
 			Assert.True(Wait(() => t.IsDisposed));
 		}

@@ -85,6 +85,7 @@ namespace SamplePoint
 				{
 					Z=(double)Double.Parse(this.txtZoom.Text);
 					Z=Math.Abs(Z);
+					if(Z<1)Z=1;
 					txtZoom.Text=Z.ToString();
 				}
 				catch
@@ -136,8 +137,10 @@ namespace SamplePoint
 			if(!KEY_Check()) return;		//check database sequence
 			db=new DBExcel(ExcelName);db.Open();
 			dtr=db.GetRec("SELECT * FROM DATA");
-			finish_load(false);//open state
+			bool loaded=finish_load(false);//open state
 			loadbuttons();//and buttons
+			// Without its first image the database stays open at NO_IMAGE, so Next moves on.
+			if(!loaded){pbox.Image=null;chg_load_state(load_state.NOT_LOADED);return;}
 
 			pbox.Image=destmap;show2(false);//set up the image
 			CUR_IMAGE=destmap;CUR_SCALE=scale;
@@ -149,9 +152,9 @@ namespace SamplePoint
 			chg_load_state(load_state.NOT_LOADED);
 			if(!alive&&PreLoad)//pre-loading
 			{
-				Thread load_next=new Thread(new ThreadStart(loadAHD));
-				load_next.IsBackground=true;
-				load_next.Start();
+				next=new Thread(new ThreadStart(loadAHD));
+				next.IsBackground=true;
+				next.Start();
 			}
 		}
 
@@ -175,8 +178,9 @@ namespace SamplePoint
 				db=new DBExcel(ExcelName);		//load it
 				db.Open();
 				dtr=db.GetRec("SELECT * FROM DATA");
-				finish_load(false);//open state
+				bool loaded=finish_load(false);//open state
 				loadbuttons();//and buttons
+				if(!loaded){pbox.Image=null;chg_load_state(load_state.NOT_LOADED);return;}
 
 				pbox.Image=destmap;show2(false);//set up the image
 				CUR_IMAGE=destmap;CUR_SCALE=scale;
@@ -188,9 +192,9 @@ namespace SamplePoint
 				chg_load_state(load_state.NOT_LOADED);
 				if(!alive&&PreLoad)//pre-loading
 				{
-					Thread load_next=new Thread(new ThreadStart(loadAHD));
-					load_next.IsBackground=true;
-					load_next.Start();
+					next=new Thread(new ThreadStart(loadAHD));
+					next.IsBackground=true;
+					next.Start();
 				}
 
 			}
@@ -344,9 +348,9 @@ namespace SamplePoint
 			lblKEY.Text=KEY.ToString();
 			if(!alive&&PreLoad)//pre-loading
 			{
-				Thread load_next=new Thread(new ThreadStart(loadAHD));
-				load_next.IsBackground=true;
-				load_next.Start();
+				next=new Thread(new ThreadStart(loadAHD));
+				next.IsBackground=true;
+				next.Start();
 			}
 			btnNextRunning=false;
 			pbox.Visible=true;if(mnuDualOn.Checked) pbox2.Visible=true;
@@ -523,6 +527,7 @@ namespace SamplePoint
 				MessageBox.Show(errs);
 				return false;
 			}
+			dtr.Close();db.Close();
 			return true;
 
 		}//end KEY_Check
@@ -612,7 +617,11 @@ namespace SamplePoint
 			// finish_load does its own Read from the start.
 			dtr.Close();
 			dtr=db.GetRec(QRY);
-			finish_load(false);//set up pbox.Image
+			if(!finish_load(false))//set up pbox.Image
+			{
+				pbox.Image=null;
+				return;
+			}
 
 			pbox.Image=CUR_IMAGE;
 			show2(false);	//all kinds of things for dual images
@@ -632,8 +641,8 @@ namespace SamplePoint
 
 		/// <summary>
 		/// nxt=false fills the current-image fields and shows errors. nxt=true fills the NEXT_*
-		/// fields for the preload and fails silently, except for a missing IMAGE cell, which still
-		/// shows a box.
+		/// fields for the preload and fails silently; btnNext then reads that row directly and
+		/// shows the error.
 		/// </summary>
 		private bool finish_load(bool nxt)//sets up picture box and boolean of OK
 		{
@@ -682,6 +691,7 @@ namespace SamplePoint
 				catch(Exception e)
 				{
 					e.ToString();
+					if(nxt)return false;
 					string err="Image is missing from KEY = "+KEY;
 					MessageBox.Show(err);
 					lblKEY.Text="ERROR";
@@ -740,6 +750,7 @@ namespace SamplePoint
 					destmap=new Bitmap(x,y);
 					Graphics g=Graphics.FromImage(destmap);
 					g.DrawImage(bob, 0,0,x,y);//predraw the image to fit
+					g.Dispose();
 					CUR_IMAGE=destmap;
 					GC.Collect();
 				}//current
@@ -755,6 +766,7 @@ namespace SamplePoint
 					destmap2=new Bitmap(x,y);
 					Graphics g=Graphics.FromImage(destmap2);
 					g.DrawImage(bob, 0,0,x,y);//predraw the image to fit
+					g.Dispose();
 					NEXT_IMAGE=destmap2;
 					GC.Collect();
 				}//END next
@@ -799,9 +811,9 @@ private void vert()
 	for(n=1;n<N;n++)
 	{
 		// Zoomed grid lines are placed in image space and shifted by the zoom origin XZ1, then
-		// scaled. Lines outside the box are skipped. The bound used here is y, the box height.
+		// scaled. Lines outside the box are skipped. The bound used here is x, the box width.
 		xg=n*x/N*ZOOM-XZ1*ZOOM;	//N is the number of grid units on the graph
-		if(xg>0 && xg<y)
+		if(xg>0 && xg<x)
 		{
 			PIX.DrawLine(p1,xg,0,xg,y);
 			txtOut.Text=" XG:"+xg.ToString();
@@ -833,7 +845,7 @@ private void hort()
 	for(n=1;n<N;n++)
 	{
 		yg=n*y/N*ZOOM-YZ1*ZOOM;	//N is the number of grid units on the graph
-		if((yg>0)&&yg<x)
+		if((yg>0)&&yg<y)
 		{
 			PIX.DrawLine(p1,0,yg,x,yg);
 			txtOut.Text+=" YG:"+yg.ToString();

@@ -117,6 +117,7 @@ namespace SamplePoint
 			Rectangle scaledRect = new Rectangle(0, 0, iResWidth, iResHeight);
 			graphicImage.DrawImage(bmpZoomed,scaledRect,rectZoom.X,
 				rectZoom.Y,rectZoom.Width,rectZoom.Height,GraphicsUnit.Pixel);
+			graphicImage.Dispose();
 
 			// show it on the screen...
 			pbox.Image = (Image) bmpZoomSection;
@@ -140,6 +141,7 @@ namespace SamplePoint
 			Bitmap bmpZoomed2 = new Bitmap(iResWidth2,iResHeight2);
 			Graphics Grap = Graphics.FromImage(bmpZoomed2);
 			Grap.DrawImage(bmpZoomed,0,0,bmpZoomed2.Width,bmpZoomed2.Height);
+			Grap.Dispose();
 
 			pbox.Image = (Image) bmpZoomed2;
 
@@ -596,6 +598,8 @@ namespace SamplePoint
 							ZOOM += 2;
 						else
 							ZOOM = tmpy;
+						if(ZOOM < 1)
+							ZOOM = 1;
 						if(ZOOM > MaxZ)
 							ZOOM = MaxZ;
 						zo = ZOOM;
@@ -1044,6 +1048,7 @@ namespace SamplePoint
 			Rectangle scaledRect = new Rectangle(0, 0, iResWidth, iResHeight);
 			graphicImage.DrawImage(bmpZoomed,scaledRect,rectZoom.X,
 				rectZoom.Y,rectZoom.Width,rectZoom.Height,GraphicsUnit.Pixel);
+			graphicImage.Dispose();
 
 			// show it on the screen...
 			if(origpbox == true)
@@ -1080,11 +1085,9 @@ namespace SamplePoint
 				bool treading = false;
 				if(!treading)
 				{
-					// The loops start at 1, so the first row and column of the section are never
-					// copied into the block image.
-					for(cx = 1; cx < zwidth; cx++)
+					for(cx = 0; cx < zwidth; cx++)
 					{
-						for(cy = 1; cy < i;cy++)
+						for(cy = 0; cy < i;cy++)
 						{
 							p = bmpZoomSection.GetPixel(cx, cy);
 							BuildBmp(bmpZoomed2, p, W1, (cx*W1)+x_off, (cy*W1)+y_off);

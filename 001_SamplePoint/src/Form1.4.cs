@@ -204,6 +204,10 @@ namespace SamplePoint
                 {
                     Z = -Z;
                 }
+                if (Z < 1)
+                {
+                    Z = 1;
+                }
                 ZOOM = (int)Z;
             }
             catch
@@ -594,10 +598,11 @@ namespace SamplePoint
             // no recognised points. The standard-deviation pass uses only cells that are >= 0, so
             // both markers are skipped.
             int[,]  ErrorDist = new int[MAXBTN+1 , key_count +1];
+            // The factor that turns an image's counts into percentages of its own recognised points.
+            double[] dImage = new double[key_count + 1];
             double diff = 0;
             double k = 0;
             double z;
-            double d = 0;
             int nz;
             Errorcount = 0;
             keycount = 0;
@@ -850,6 +855,7 @@ namespace SamplePoint
                             ErrorDist[(int)z,i] = total[(int)z];
                         }
                     }
+                    dImage[i] = 100.0 / Convert.ToDouble(pBad);
                     keycount++;
                 }
                 else
@@ -882,23 +888,23 @@ namespace SamplePoint
                  // point.
                  keycount = 1;
              }
-             if (pBad == 0)
-             {
-                 pBad = gridsize;
-             }
-             // d converts a count into a percentage. Note that it uses pBad from the last image
-             // processed for every image. For example, if pBad=25 then d=4, so 5 points become
-             // 20%.
-             d = 100.0 / Convert.ToDouble(pBad);
              for (z = 1; z <= MAXBTN; z++)
              {
                  if (btn[(int)z].Length > 0)
                  {
-                     k = Convert.ToDouble(totAll[(int)z]);
-                     k *= d;
+                     // Each image's count becomes a percentage of that image's own recognised
+                     // points. For example, 5 of 25 points gives 20% and 5 of 10 gives 50%.
+                     k = 0.0;
+                     for (i = 1; i <= key_count; i++)
+                     {
+                         if (ErrorDist[(int)z,i] >= 0)
+                         {
+                             k += ErrorDist[(int)z,i] * dImage[i];
+                         }
+                     }
                      double kcount = Convert.ToDouble(keycount);
-                     // The average is the pooled count expressed as a percentage, divided by the
-                     // number of images that had recognised points.
+                     // The average is the sum of those percentages divided by the number of images
+                     // that had recognised points.
                      Average[(int)z] = k / kcount;
                  }
              }  // end of calculate average
@@ -915,7 +921,7 @@ namespace SamplePoint
                              if (ErrorDist[(int)z,i] >= 0)
                              {
                                  k = Convert.ToDouble(ErrorDist[(int)z,i]);
-                                 k *= d;
+                                 k *= dImage[i];
                                  k = Average[(int)z] - k;
                                  diff = diff + k * k;
                              }

@@ -481,11 +481,11 @@ public partial class Form1 : System.Windows.Forms.Form{
 	      SC = "";
 	      // A line reads "name, description ShortCut =x". The comma must come after the first
 	      // character; the description starts two characters past it, skipping the comma and a
-	      // space, and stops before "ShortCut =".
+	      // space (none when the line ends there), and stops before "ShortCut =".
 	      if (STR.IndexOf(",") > 0) {INC_DESCRIP = true;}else{INC_DESCRIP = false;}
 	      if (INC_DESCRIP) {
 	            TOG = STR.Substring(0,STR.IndexOf(","));
-	            DES = STR.Substring(STR.IndexOf(",")+2);
+	            DES = STR.Substring(Math.Min(STR.IndexOf(",")+2, STR.Length));
 	            if(STR.IndexOf("ShortCut =") > 0){DES = DES.Substring(0,DES.IndexOf("ShortCut ="));}
 	      }else{TOG = STR;DES="";}
 
@@ -1145,6 +1145,7 @@ public partial class Form1 : System.Windows.Forms.Form{
 			}else {
 			 	ZOOM = ZI;
 			}
+			if (ZOOM < 1) {ZOOM = 1;}
 			if (ZOOM > MaxZ) {ZOOM = MaxZ;}
 
 			z = ZOOM;
@@ -1267,6 +1268,7 @@ public partial class Form1 : System.Windows.Forms.Form{
 		Map = new System.Drawing.Bitmap(NW, NH);
 		newB = System.Drawing.Graphics.FromImage((System.Drawing.Image)Map);
 		newB.DrawImage((System.Drawing.Image)BIG_CUR_IMAGE, 0, 0, NW, NH);
+		newB.Dispose();
 		CUR_IMAGE = Map;
 		pbox.Image = (System.Drawing.Image)CUR_IMAGE;
 		// Redrawing CUR_IMAGE drops the pins, so once sampling has begun the ring, the active

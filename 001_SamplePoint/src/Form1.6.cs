@@ -141,6 +141,7 @@ namespace SamplePoint
             String lineIn;
             String VALUE = "";
             ACTIVECOLOR = Color.Red;
+            StreamReader sr = null;
 
             try // to read ini file
             {
@@ -149,7 +150,7 @@ namespace SamplePoint
                 // failure lands in the catch and turns snap zoom off with value 8, even if the
                 // first line said ON. Failures include a missing file, a missing line (ReadLine
                 // returns null and the next IndexOf throws) and a non-numeric SNAPVALUE.
-                StreamReader sr = new StreamReader(fn);
+                sr = new StreamReader(fn);
                 lineIn = sr.ReadLine();
                 if (lineIn.IndexOf("SNAPZOOM") >= 0 && lineIn.IndexOf("ON") >= 0)
                 {
@@ -177,6 +178,7 @@ namespace SamplePoint
             }
             catch
             {
+                if (sr != null) { sr.Close(); }
                 Exist = false;
             }
 
@@ -401,6 +403,7 @@ namespace SamplePoint
             saveBmp = new Bitmap(Width, Height);
             g = Graphics.FromImage(saveBmp);
             g.DrawImage(BIG_CUR_IMAGE, 0, 0, Width, Height);
+            g.Dispose();
             CUR_IMAGE = saveBmp;
             pbox.Image = CUR_IMAGE;
 
@@ -563,6 +566,7 @@ namespace SamplePoint
             r2 = new Rectangle(0, 0, zoomX, zoomY);
 
             g.DrawImage(z, r2, r1.X, r1.Y, r1.Width, r1.Height, GraphicsUnit.Pixel);
+            g.Dispose();
 
 
             // Necessary because zoomY will differ from zoomX
@@ -578,6 +582,8 @@ namespace SamplePoint
             g1 = Graphics.FromImage(resizedImage);
 
             g1.DrawImage(sourceImage, 0, 0, resizedImage.Width, resizedImage.Height);
+            g1.Dispose();
+            z2.Dispose();
             pbox2.Image = resizedImage;
             pbox2.Visible = true;
         }
@@ -707,6 +713,7 @@ namespace SamplePoint
             try
             {
                 //create the socket
+                if (sock != null) { sock.Close(); }
                 sock = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
                 //create the end point
                 endpt = new IPEndPoint(IPAddress.Parse("127.0.01"), 9023);

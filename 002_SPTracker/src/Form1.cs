@@ -142,23 +142,25 @@ namespace SPTracker
 		}
 	if (Y >= BIG_CUR_IMAGE.Height) return;
 	if (X >= BIG_CUR_IMAGE.Width) return;
+	if (Y < 0 || X < 0) return;
 
-        for(i=X-rad,j=Y;i<=X-val;i++)
+        // Arms that reach past an edge of the image are cut there.
+        for(i=Math.Max(X-rad,0),j=Y;i<=X-val;i++)
         {
             BIG_CUR_IMAGE.SetPixel(i,j,color);
         }
 
-        for(i=X+val,j=Y;i<=X+rad;i++)
+        for(i=X+val,j=Y;i<=Math.Min(X+rad,BIG_CUR_IMAGE.Width-1);i++)
         {
             BIG_CUR_IMAGE.SetPixel(i,j,color);
         }
 
-        for(i=X,j=Y-rad;j<=Y-val;j++)
+        for(i=X,j=Math.Max(Y-rad,0);j<=Y-val;j++)
         {
             BIG_CUR_IMAGE.SetPixel(i,j,color);
         }
 
-        for(i=X,j=Y+val;j<=Y+rad;j++)
+        for(i=X,j=Y+val;j<=Math.Min(Y+rad,BIG_CUR_IMAGE.Height-1);j++)
         {
             BIG_CUR_IMAGE.SetPixel(i,j,color);
         }
@@ -228,9 +230,17 @@ namespace SPTracker
         {
             bmp = new Bitmap(str);
         }
-        catch { return;	}
+        catch
+        {
+            // Nothing is shown, and the commands that follow wait for a LOAD that opens.
+            CUR_IMAGE_PATH = null;
+            pbox.Image = null;
+            return;
+        }
 
+	Bitmap fileBmp = bmp;
 	bmp = ConvertToRGB(bmp);
+	fileBmp.Dispose();
 
         int width, height;
         Size siz = bmp.Size;
@@ -265,6 +275,7 @@ namespace SPTracker
         bmp2 = new Bitmap(smallWidth, smallHeight);
         gx = Graphics.FromImage(bmp2);
         gx.DrawImage(bob, 0, 0, smallWidth,smallHeight);
+        gx.Dispose();
 
         CUR_IMAGE = bmp2;
         pbox.Image = CUR_IMAGE;
@@ -281,12 +292,15 @@ namespace SPTracker
 
             Bitmap bmp;
 
-            int Rot1 = int.Parse(str);
+            int Rot1;
+            if (!int.TryParse(str, out Rot1)) return;
 
             try
             {
                 bmp = new Bitmap(CUR_IMAGE_PATH);
+		Bitmap fileBmp = bmp;
 		bmp = ConvertToRGB(bmp);
+		fileBmp.Dispose();
                 Size siz = bmp.Size;
                 width = siz.Width;
                 height = siz.Height;
@@ -306,7 +320,7 @@ namespace SPTracker
 		}
 
             }
-            catch (Exception e) { e.ToString(); }
+            catch (Exception e) { e.ToString(); CUR_IMAGE_PATH = null; pbox.Image = null; return; }
 
 		loadMore(BIG_CUR_IMAGE);
     }
@@ -413,6 +427,7 @@ namespace SPTracker
         Graphics gr = Graphics.FromImage(bmp);
         destRect = new Rectangle(0, 0, width2, height2);
         gr.DrawImage(input,destRect,srcRect.X,srcRect.Y,srcRect.Width,srcRect.Height,GraphicsUnit.Pixel);
+        gr.Dispose();
 	largeWidth = siz.Width;
 	largeHeight = siz.Height;
 	input = bmp;
@@ -422,14 +437,15 @@ namespace SPTracker
 	Graphics gr2 = Graphics.FromImage(bmp2);
 	gr2.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
 	gr2.DrawImage(input,0,0,bmp2.Width,bmp2.Height);
+	gr2.Dispose();
 	pbox.Image = bmp2;
     }
 
         private void BigZoom(int X, int Y, bool origpbox, double scale)
         {
 
+        // ZOOM already holds the zoom adder (Zoom added ZDIFF).
         double zoom = ZOOM;
-	zoom+=ZDIFF;
         if (zoom <1) zoom=1;
         int ZZ=(int)zoom;
         zoom *= scale;
@@ -477,6 +493,7 @@ namespace SPTracker
         Graphics gr = Graphics.FromImage(bmp);
 	destRect = new Rectangle(0, 0, width2, height2);
         gr.DrawImage(input, destRect, srcRect.X,srcRect.Y,srcRect.Width,srcRect.Height,GraphicsUnit.Pixel);
+        gr.Dispose();
 	pbox.Image = bmp;
 
         Bitmap bmp2 = new Bitmap(pbox.Width, pbox.Height);
@@ -493,9 +510,9 @@ namespace SPTracker
 
         Color pix;
 
-        for (W1 = 1; W1 < width2; W1++)
+        for (W1 = 0; W1 < width2; W1++)
         {
-            for (H1 = 1; H1 < height2; H1++)
+            for (H1 = 0; H1 < height2; H1++)
             {
                 pix = bmp.GetPixel(W1, H1);
                 BuildBmp(bmp2, pix, W2, (W1 * W2) + dX, (H1 * W2) + dY);
@@ -565,6 +582,7 @@ namespace SPTracker
         bmp2 = new Bitmap(smallWidth, smallHeight);
         gx = Graphics.FromImage(bmp2);
         gx.DrawImage(BIG_CUR_IMAGE, 0, 0, smallWidth,smallHeight);
+        gx.Dispose();
         CUR_IMAGE = bmp2;
         pbox.Image = CUR_IMAGE;
 
@@ -647,6 +665,7 @@ namespace SPTracker
         bmp2 = new Bitmap(smallWidth, smallHeight);
         gx = Graphics.FromImage(bmp2);
         gx.DrawImage(BIG_CUR_IMAGE, 0, 0, smallWidth,smallHeight);
+        gx.Dispose();
         CUR_IMAGE = bmp2;
         pbox.Image = CUR_IMAGE;
 
@@ -662,8 +681,14 @@ namespace SPTracker
             if ((null != MSG)&&(MSG.Length>0))
             {
                 BUSY = true;
-                str = MSG;
-                MSG = "";
+                // Taken and cleared in one step, so a datagram arriving meanwhile is not lost.
+                str = System.Threading.Interlocked.Exchange(ref MSG, "");
+                // Every command has a colon; anything else is not for the tracker.
+                if (str.IndexOf(":") < 0)
+                {
+                    BUSY = false;
+                    return;
+                }
                 temp = str.Substring(0, str.IndexOf(":"));
                 str = str.Substring(str.IndexOf(":")+1);
 
