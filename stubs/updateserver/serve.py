@@ -1,6 +1,6 @@
 #!/usr/bin/env python3
 # Stands in for the update server of http://updates.example/SamplePointVersion.txt, which the
-# classifier's update check downloads (Form1.6.cs readWeb; Help > Check for Update).
+# classifier's update check downloads (Form1.ToolsAndOptions.cs readWeb; Help > Check for Update).
 # Serves the files of a folder (default: www/ beside this file) on 127.0.0.1 by the request's
 # path, also when asked as a proxy (absolute URL in the request line), so the program reaches it
 # through http_proxy=http://127.0.0.1:PORT.  Usage: python3 serve.py [PORT] [FOLDER]
