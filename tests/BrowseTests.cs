@@ -7,14 +7,14 @@ using System.Windows.Forms;
 using SamplePoint;
 using Xunit;
 
-/// <summary>Starting, opening, making and moving through a database (J1-J5).</summary>
+/// <summary>Starting, opening, making and moving through a database.</summary>
 public class BrowseTests
 {
 	static string Key(Form1 f) { return UI.Ctl<Label>(f, "lblKEY").Text; }
 	static int Left(Form1 f) { return ((Bitmap)UI.Ctl<PictureBox>(f, "pbox").Image).GetPixel(5, 5).ToArgb(); }
 
 	[Fact]
-	public void J1_Start_shows_the_window_and_reads_SamplePoint_ini()
+	public void Start_shows_the_window_and_reads_SamplePoint_ini()
 	{
 		Make.KeepIni(() =>
 		{
@@ -34,7 +34,7 @@ public class BrowseTests
 	}
 
 	[Fact]
-	public void J2_Open_database_shows_first_image_and_preloads_the_next()
+	public void Open_database_shows_first_image_and_preloads_the_next()
 	{
 		string xls = Make.Survey(3);
 		var said = new System.Collections.Generic.List<string>();
@@ -50,7 +50,7 @@ public class BrowseTests
 	}
 
 	[Fact]
-	public void J4_Next_shows_the_next_keys_then_says_the_images_are_exhausted()
+	public void Next_shows_the_next_keys_then_says_the_images_are_exhausted()
 	{
 		Form1 f = Make.Open(Make.Survey(3));
 		UI.Click(f, "btnNext");
@@ -66,7 +66,7 @@ public class BrowseTests
 	}
 
 	[Fact]
-	public void J3_Make_database_writes_a_row_per_image_and_opens_it()
+	public void Make_database_writes_a_row_per_image_and_opens_it()
 	{
 		string dir = Make.Dir();
 		foreach (string n in new[] { "c.png", "a.png", "b.png" }) Make.Image(dir, n, Color.Green, Color.Blue);
@@ -87,7 +87,7 @@ public class BrowseTests
 	}
 
 	[Fact]
-	public void J5_Go_to_KEY_shows_that_image()
+	public void Go_to_KEY_shows_that_image()
 	{
 		Form1 f = Make.Open(Make.Survey(3));
 		UI.Modal(() => UI.Menu(f, "menuItem5").PerformClick(), UI.Fill("btnOK", "txtKEY", "3"));

@@ -8,7 +8,7 @@ using System.Windows.Forms;
 using SamplePoint;
 using Xunit;
 
-/// <summary>Sample points, classifying, moving between points, zoom and image tools (J6-J11).</summary>
+/// <summary>Sample points, classifying, moving between points, zoom and image tools.</summary>
 public class PointTests
 {
 	static readonly Color Left = Color.FromArgb(200, 10, 0), Right = Color.FromArgb(0, 0, 200);
@@ -54,7 +54,7 @@ public class PointTests
 	}
 
 	[Fact]
-	public void J6_Grid_menu_and_random_dialog_choose_the_sample_points()
+	public void Grid_menu_and_random_dialog_choose_the_sample_points()
 	{
 		string xls = Make.Survey(1);
 		Form1 f = Make.Open(xls);
@@ -85,7 +85,7 @@ public class PointTests
 	}
 
 	[Fact]
-	public void J7_Begin_stamps_the_points_saves_the_layout_and_zooms_on_point_1()
+	public void Begin_stamps_the_points_saves_the_layout_and_zooms_on_point_1()
 	{
 		string xls = Make.Survey(1);
 		Form1 f = Begun(xls);
@@ -120,7 +120,7 @@ public class PointTests
 	}
 
 	[Fact]
-	public void J8_Class_buttons_keys_and_num_pad_save_label_and_colour_then_say_all_done()
+	public void Class_buttons_keys_and_num_pad_save_label_and_colour_then_say_all_done()
 	{
 		string xls = Make.Survey(1);
 		Form1 f = Begun(xls);
@@ -158,7 +158,7 @@ public class PointTests
 	}
 
 	[Fact]
-	public void J9_Back_returns_to_the_previous_point_and_Restart_jumps_to_point_N()
+	public void Back_returns_to_the_previous_point_and_Restart_jumps_to_point_N()
 	{
 		string xls = Make.Survey(1);
 		Form1 f = Begun(xls);
@@ -196,7 +196,7 @@ public class PointTests
 	}
 
 	[Fact]
-	public void J10_Right_click_wheel_keys_block_zoom_and_snap_zoom_change_the_view()
+	public void Right_click_wheel_keys_block_zoom_and_snap_zoom_change_the_view()
 	{
 		Form1 f = Make.Open(Make.Survey(1));
 		PictureBox pb = Pbox(f);
@@ -270,7 +270,7 @@ public class PointTests
 	}
 
 	[Fact]
-	public void J11_Lighten_darken_contrast_restore_and_rotate_change_the_image()
+	public void Lighten_darken_contrast_restore_and_rotate_change_the_image()
 	{
 		Form1 f = Begun(Make.Survey(1));
 		PictureBox pb = Pbox(f);

@@ -8,7 +8,7 @@ using System.Threading;
 using SamplePoint;
 using Xunit;
 
-/// <summary>Help, About and the update check (J20).</summary>
+/// <summary>Help, About and the update check.</summary>
 public class ProgramTests
 {
 	/// <summary>
@@ -42,7 +42,7 @@ public class ProgramTests
 	}
 
 	[Fact]
-	public void J20_Help_file_stands_beside_the_exe_and_About_shows_the_version()
+	public void Help_file_stands_beside_the_exe_and_About_shows_the_version()
 	{
 		string pdf = Path.Combine(Path.GetDirectoryName(new Uri(typeof(Form1).Assembly.CodeBase).LocalPath), "SamplePointHelp.pdf");
 		Assert.StartsWith("%PDF-", File.ReadAllText(pdf));

@@ -12,7 +12,7 @@ using SamplePoint;
 using Xunit;
 
 /// <summary>
-/// The tracker (J18, J19) and Exit (J21). Under Mono a UdpClient binds its port with SO_REUSEADDR,
+/// The tracker and Exit. Under Mono a UdpClient binds its port with SO_REUSEADDR,
 /// so each test starts its own tracker on UDP 9023 and, bound last, that tracker gets every
 /// datagram; the sockets of earlier trackers stay bound and idle (the tracker never closes its
 /// socket). A tracker runs its own message loop on its own thread, like the separate process it
@@ -119,7 +119,7 @@ public class TrackerTests
 	}
 
 	[Fact]
-	public void J18_Start_tracker_shows_the_image_in_the_tracker_and_Begin_zooms_it()
+	public void Start_tracker_shows_the_image_in_the_tracker_and_Begin_zooms_it()
 	{
 		SPTracker.Form1 t = StartTracker();
 		try
@@ -162,7 +162,7 @@ public class TrackerTests
 	}
 
 	[Fact]
-	public void J19_Tracker_shows_zooms_stamps_lightens_darkens_and_exits()
+	public void Tracker_shows_zooms_stamps_lightens_darkens_and_exits()
 	{
 		SPTracker.Form1 t = StartTracker();
 		try
@@ -217,7 +217,7 @@ public class TrackerTests
 	}
 
 	[Fact]
-	public void J21_Exit_sends_EXIT_to_the_tracker_twice_and_closes_the_program()
+	public void Exit_sends_EXIT_to_the_tracker_twice_and_closes_the_program()
 	{
 		var f = new Form1();
 		f.Show();
