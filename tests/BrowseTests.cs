@@ -193,10 +193,15 @@ public class BrowseTests
 			UI.Set(f, "ExcelName", xls);
 			UI.Modal(() => f.doLoadDB(xls));
 			for (int i = 0; Form1.lstate != Form1.load_state.LOADING && i < 200; i++) Thread.Sleep(25);
+			// Next aborts that preload, whose open then fails: its message box would open on the
+			// preload's own thread, where no test answers it.
+			Thread preload = f.next;
+			Form1.IGNORE = true;
 			UI.Click(f, "btnNext");
+			Assert.True(preload.Join(5000));
 			Assert.Equal("2", Key(f));
 		}
-		finally { Monitor.Exit(workbook); }
+		finally { Form1.IGNORE = false; Monitor.Exit(workbook); }
 		Make.Settle(f);
 		f.Close();
 	}
