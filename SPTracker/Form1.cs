@@ -328,8 +328,8 @@ namespace SPTracker
         {
             int X, Y;
             double zoom;
-            int width, smallw;
-            int height, smallh;
+            int zX, smallw;
+            int zY, smallh;
             double scaleZ;
 
 
@@ -355,10 +355,10 @@ namespace SPTracker
                 str=str.Substring(str.IndexOf(",")+1);
 
                 sub=str.Substring(0,str.IndexOf(","));
-                width=int.Parse(sub);
+                zX=int.Parse(sub);
                 str=str.Substring(str.IndexOf(",")+1);
 
-                height=int.Parse(str);
+                zY=int.Parse(str);
 
             }
             catch
@@ -377,7 +377,7 @@ namespace SPTracker
 
 	if ((chkBlock.Checked == true)&&(ZZ > 4))
 	{
-                BigZoom(width, height, false, scaleZ);
+                BigZoom(zX, zY, false, scaleZ);
                 return;
         }
 
@@ -788,12 +788,12 @@ namespace SPTracker
 
         private void mnun6_Click(object sender, EventArgs e)
         {
-	    restmnu();
+	    resetmnu();
 	    mnun6.Checked=true;
 	    ZDIFF=-6;
         }
 	
-	private void restmnu()
+	private void resetmnu()
 	{
 	mnu0.Checked=false;
 	mnu2.Checked=false;
@@ -814,98 +814,98 @@ namespace SPTracker
 
         private void mnun4_Click(object sender, EventArgs e)
         {
-	    restmnu();
+	    resetmnu();
 	    mnun4.Checked=true;
 	    ZDIFF=-4;
         }
 
         private void mnun2_Click(object sender, EventArgs e)
         {
-	    restmnu();
+	    resetmnu();
 	    mnun2.Checked=true;
 	    ZDIFF=-2;
         }
 
         private void mnu0_Click(object sender, EventArgs e)
         {
-	    restmnu();
+	    resetmnu();
 	    mnu0.Checked=true;
 	    ZDIFF=0;
         }
 
         private void mnu2_Click(object sender, EventArgs e)
         {
-	    restmnu();
+	    resetmnu();
 	    mnu2.Checked=true;
 	    ZDIFF=2;
         }
 
         private void mnu4_Click(object sender, EventArgs e)
         {
-	    restmnu();
+	    resetmnu();
 	    mnu4.Checked=true;
 	    ZDIFF=4;
         }
 
         private void mnu6_Click(object sender, EventArgs e)
         {
-	    restmnu();
+	    resetmnu();
 	    mnu6.Checked=true;
 	    ZDIFF=6;
         }
 
         private void mnu8_Click(object sender, EventArgs e)
         {
-	    restmnu();
+	    resetmnu();
 	    mnu8.Checked=true;
 	    ZDIFF=8;
         }
 
         private void mnu10_Click(object sender, EventArgs e)
         {
-	    restmnu();
+	    resetmnu();
 	    mnu10.Checked=true;
 	    ZDIFF=10;
         }
 
         private void mnun8_Click(object sender, EventArgs e)
         {
-	    restmnu();
+	    resetmnu();
 	    mnun8.Checked=true;
 	    ZDIFF=-8;
         }
 
         private void mnun10_Click(object sender, EventArgs e)
         {
-	    restmnu();
+	    resetmnu();
 	    mnun10.Checked=true;
 	    ZDIFF=-10;
         }
 
         private void mnun15_Click(object sender, EventArgs e)
         {
-	    restmnu();
+	    resetmnu();
 	    mnun15.Checked=true;
 	    ZDIFF=-15;
         }
 
         private void mnun20_Click(object sender, EventArgs e)
         {
-	    restmnu();
+	    resetmnu();
 	    mnun20.Checked=true;
 	    ZDIFF=-20;
         }
 
         private void mnu15_Click(object sender, EventArgs e)
         {
-	    restmnu();
+	    resetmnu();
 	    mnu15.Checked=true;
 	    ZDIFF=15;
         }
 
         private void mnu20_Click(object sender, EventArgs e)
         {
-	    restmnu();
+	    resetmnu();
 	    mnu20.Checked=true;
 	    ZDIFF=20;
         }

@@ -308,7 +308,7 @@ namespace SamplePoint
             {
                 txtZoom.Text = SNAPVALUE.ToString();
             }
-            int elaspeMSEC = Environment.TickCount;
+            int elapsedMSEC = Environment.TickCount;
             // The shared reader is closed before the connection is reopened for this point's row
             // lookup.
             dtr.Close();
@@ -371,7 +371,7 @@ namespace SamplePoint
                 return;
             }
 
-            elaspeMSEC = Environment.TickCount - elaspeMSEC;
+            elapsedMSEC = Environment.TickCount - elapsedMSEC;
             if (KEY_is_STR == false)
             {
                 // The point column is named Point1..PointN, which is one more than the zero-based
@@ -382,12 +382,12 @@ namespace SamplePoint
             {
                 sqlS = "UPDATE DATA SET Point" + (P + 1) + " = '" + str.Replace("'", "''") + "' WHERE KEY = '" + KEY.ToString().Replace("'", "''") + "'";
             }
-            elaspeMSEC = Environment.TickCount;
+            elapsedMSEC = Environment.TickCount;
             
                 db.UpDate(sqlS);
-            elaspeMSEC = Environment.TickCount - elaspeMSEC;
+            elapsedMSEC = Environment.TickCount - elapsedMSEC;
                 db.Close();
-            elaspeMSEC = Environment.TickCount - elaspeMSEC;
+            elapsedMSEC = Environment.TickCount - elapsedMSEC;
         }
         //-----------------------------------------------------
         private void SaveGrid()
@@ -590,7 +590,7 @@ namespace SamplePoint
 
             int i =0;
             int j=0;
-            int pBad = 0;
+            int pRecognised = 0;
             // initialize the count for the buttons press types
             int[] total     = new int[MAXBTN+1];
             int[] totAll    = new int[MAXBTN+1];
@@ -658,7 +658,7 @@ namespace SamplePoint
                 str = str.Substring(str.LastIndexOf(",") + 1);
                 gridsize = int.Parse(str);
                 DB = new string[gridsize + 1];
-                pBad = 0;
+                pRecognised = 0;
                 for (z = 0; z <= MAXBTN; z++)
                 {
                     total[(int)z] = 0;
@@ -684,9 +684,9 @@ namespace SamplePoint
                     }
                     if (str != null && str != "")
                     {
-                        // pBad counts the points on this image whose label matches a defined
+                        // pRecognised counts the points on this image whose label matches a defined
                         // button. The final else undoes the increment for an unknown label.
-                        pBad++;
+                        pRecognised++;
 
                         if (btn[1] != null && btn[1].Equals(str))
                         {
@@ -840,11 +840,11 @@ namespace SamplePoint
                         }
                         else
                         {
-                            pBad--;
+                            pRecognised--;
                         }
                     }
                 }
-                if (pBad > 0)
+                if (pRecognised > 0)
                 {
                     for (z = 1; z <= MAXBTN; z++)
                     {
@@ -855,7 +855,7 @@ namespace SamplePoint
                             ErrorDist[(int)z,i] = total[(int)z];
                         }
                     }
-                    dImage[i] = 100.0 / Convert.ToDouble(pBad);
+                    dImage[i] = 100.0 / Convert.ToDouble(pRecognised);
                     keycount++;
                 }
                 else
@@ -957,7 +957,7 @@ namespace SamplePoint
             string str1, str2;
             string M;
             System.IO.StreamWriter sw, totalw;
-            int elaspeMSEC;
+            int elapsedMSEC;
             int i;
             int totCount = 0;
             const int MAXBTN = 30;
@@ -971,7 +971,7 @@ namespace SamplePoint
                 MessageBox.Show("You must first select an Excel SamplePoint Database.");
                 return;
             }
-            elaspeMSEC = Environment.TickCount;
+            elapsedMSEC = Environment.TickCount;
             k = 0.0;
 
             // Header of the summary CSV. Each defined class adds a count column and a percent
@@ -1256,16 +1256,16 @@ namespace SamplePoint
             db.Close();
             // End of BIG FOR LOOP
 
-            elaspeMSEC = Environment.TickCount - elaspeMSEC;
-            double ds = (double)(elaspeMSEC) / 1000.0;
+            elapsedMSEC = Environment.TickCount - elapsedMSEC;
+            double ds = (double)(elapsedMSEC) / 1000.0;
             errMsg = "Statistics files were sucessfully created,\nin " + ds.ToString() + " Seconds";
             errMsg = errMsg + "\nA total of " + totCount.ToString() + " cells were processed.\n";
             // Gives the milliseconds per processed cell. If no cells were read, totCount is 0 and
             // the result is infinite or NaN, not an exception.
-            double EntireMin = (double)(ds * 1000.0) / (double)(totCount);
+            double EntireMsec = (double)(ds * 1000.0) / (double)(totCount);
 
-            String MinPerCell = String.Format("{0:f2}",EntireMin);
-            errMsg = errMsg + "This is " + MinPerCell + " msec per cell.\n\n";
+            String MsecPerCell = String.Format("{0:f2}",EntireMsec);
+            errMsg = errMsg + "This is " + MsecPerCell + " msec per cell.\n\n";
             // Errorcount goes up for each percentage whose denominator was 0, as counted in Nform.
             if ( Errorcount > 5)
             {

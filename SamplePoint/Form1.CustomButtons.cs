@@ -542,7 +542,7 @@ public partial class Form1 : System.Windows.Forms.Form{
 	  Cursor.Current = System.Windows.Forms.Cursors.Default;
 	}
 
-	private void munLoadCustom_Click(System.Object sender, System.EventArgs e){
+	private void mnuLoadCustom_Click(System.Object sender, System.EventArgs e){
        error=false;
 	  if (STATE == state.NO_DATABASE || STATE == state.NO_IMAGE){
 		System.Windows.Forms.MessageBox.Show("You must first select an Excel SamplePoint DataBase!","ERROR");

@@ -653,7 +653,7 @@ namespace SamplePoint
             pbox2.Visible = false;
             // ZDIFF is used only in zoom2, which draws nothing locally while the second view is
             // off, so its menu is hidden as well.
-            muZoomAdder.Visible = false;
+            mnuZoomAdder.Visible = false;
         }
 
         private void mnuDualOn_Click(object sender, System.EventArgs e)
@@ -664,7 +664,7 @@ namespace SamplePoint
             pbox2.Height = pbox.Height;
             pbox2.Width = pbox.Width;
             pbox2.Image = pbox.Image;
-            muZoomAdder.Visible = true;
+            mnuZoomAdder.Visible = true;
         }
 
         //
@@ -1212,7 +1212,7 @@ namespace SamplePoint
             }
         }
 
-        private void muCkUpdate_Click(object sender, EventArgs e)
+        private void mnuCkUpdate_Click(object sender, EventArgs e)
         {
             readWeb(false);
         }

@@ -1081,9 +1081,9 @@ namespace SamplePoint
 				YC = ((i)*W1)/2 + y_off;
 			
 				Color p;
-				// treading is always false here, so the four-thread FastBitmap path never runs.
-				bool treading = false;
-				if(!treading)
+				// threading is always false here, so the four-thread FastBitmap path never runs.
+				bool threading = false;
+				if(!threading)
 				{
 					for(cx = 0; cx < zwidth; cx++)
 					{

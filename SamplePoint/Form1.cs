@@ -100,7 +100,7 @@ namespace SamplePoint
         private MenuItem menuItem8;
         private MenuItem mnuCreate;
         private MenuItem mnuLoadDefault;
-        private MenuItem munLoadCustom;
+        private MenuItem mnuLoadCustom;
         private MenuItem MakeDB;
         private Button btn9;
         private Button btn10;
@@ -133,7 +133,7 @@ namespace SamplePoint
         private Button Lighten;
         private Button Darken;
         private Button Restore;
-        private MenuItem mnuSanpZoom;
+        private MenuItem mnuSnapZoom;
         private MenuItem mnuSNAP_ON;
         private MenuItem mnuSNAP_OFF;
         private Button btnRotate;
@@ -141,7 +141,7 @@ namespace SamplePoint
         private Button btnLessContrast;
         private MenuItem menuItem9;
         private PictureBox pbox2;
-        private MenuItem muZoomAdder;
+        private MenuItem mnuZoomAdder;
         private MenuItem mnu0;
         private MenuItem mnu2;
         private MenuItem mnu4;
@@ -169,7 +169,7 @@ namespace SamplePoint
         private MenuItem mnuRed;
         private MenuItem mnuBrightGreen;
         private MenuItem mnuTeal;
-        private MenuItem muCkUpdate;
+        private MenuItem mnuCkUpdate;
         private GroupBox gb2;
         private RadioButton rbCurImage;
         private RadioButton rbDBase;
@@ -450,17 +450,17 @@ namespace SamplePoint
 			this.mnuRandom = new System.Windows.Forms.MenuItem();
 			this.menuItem8 = new System.Windows.Forms.MenuItem();
 			this.mnuCreate = new System.Windows.Forms.MenuItem();
-			this.munLoadCustom = new System.Windows.Forms.MenuItem();
+			this.mnuLoadCustom = new System.Windows.Forms.MenuItem();
 			this.mnuLoadDefault = new System.Windows.Forms.MenuItem();
 			this.menuItem13 = new System.Windows.Forms.MenuItem();
-			this.mnuSanpZoom = new System.Windows.Forms.MenuItem();
+			this.mnuSnapZoom = new System.Windows.Forms.MenuItem();
 			this.mnuSNAP_ON = new System.Windows.Forms.MenuItem();
 			this.mnuSNAP_OFF = new System.Windows.Forms.MenuItem();
 			this.menuItem9 = new System.Windows.Forms.MenuItem();
 			this.menuItem12 = new System.Windows.Forms.MenuItem();
 			this.mnuDualOn = new System.Windows.Forms.MenuItem();
 			this.mnuDualOff = new System.Windows.Forms.MenuItem();
-			this.muZoomAdder = new System.Windows.Forms.MenuItem();
+			this.mnuZoomAdder = new System.Windows.Forms.MenuItem();
 			this.mnun8 = new System.Windows.Forms.MenuItem();
 			this.mnun6 = new System.Windows.Forms.MenuItem();
 			this.mnun4 = new System.Windows.Forms.MenuItem();
@@ -480,7 +480,7 @@ namespace SamplePoint
 			this.menuItem2 = new System.Windows.Forms.MenuItem();
 			this.menuItem11 = new System.Windows.Forms.MenuItem();
 			this.menuItem7 = new System.Windows.Forms.MenuItem();
-			this.muCkUpdate = new System.Windows.Forms.MenuItem();
+			this.mnuCkUpdate = new System.Windows.Forms.MenuItem();
 			this.menuItem3 = new System.Windows.Forms.MenuItem();
 			this.openFileDialog1 = new System.Windows.Forms.OpenFileDialog();
 			((System.ComponentModel.ISupportInitialize)(this.pbox)).BeginInit();
@@ -1215,7 +1215,7 @@ namespace SamplePoint
 			this.menuItem14,
 			this.menuItem6,
 			this.menuItem8,
-			this.mnuSanpZoom,
+			this.mnuSnapZoom,
 			this.menuItem9,
 			this.menuItem4});
 			// 
@@ -1356,7 +1356,7 @@ namespace SamplePoint
 			this.menuItem8.Index = 3;
 			this.menuItem8.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
 			this.mnuCreate,
-			this.munLoadCustom,
+			this.mnuLoadCustom,
 			this.mnuLoadDefault,
 			this.menuItem13});
 			this.menuItem8.Text = "Buttons";
@@ -1367,11 +1367,11 @@ namespace SamplePoint
 			this.mnuCreate.Text = "Create Custom";
 			this.mnuCreate.Click += new System.EventHandler(this.mnuCreate_Click);
 			// 
-			// munLoadCustom
+			// mnuLoadCustom
 			// 
-			this.munLoadCustom.Index = 1;
-			this.munLoadCustom.Text = "Load Custom";
-			this.munLoadCustom.Click += new System.EventHandler(this.munLoadCustom_Click);
+			this.mnuLoadCustom.Index = 1;
+			this.mnuLoadCustom.Text = "Load Custom";
+			this.mnuLoadCustom.Click += new System.EventHandler(this.mnuLoadCustom_Click);
 			// 
 			// mnuLoadDefault
 			// 
@@ -1385,13 +1385,13 @@ namespace SamplePoint
 			this.menuItem13.Text = "Button Definitions";
 			this.menuItem13.Click += new System.EventHandler(this.menuItem13_Click);
 			// 
-			// mnuSanpZoom
+			// mnuSnapZoom
 			// 
-			this.mnuSanpZoom.Index = 4;
-			this.mnuSanpZoom.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
+			this.mnuSnapZoom.Index = 4;
+			this.mnuSnapZoom.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
 			this.mnuSNAP_ON,
 			this.mnuSNAP_OFF});
-			this.mnuSanpZoom.Text = "Snap Zoom";
+			this.mnuSnapZoom.Text = "Snap Zoom";
 			// 
 			// mnuSNAP_ON
 			// 
@@ -1411,7 +1411,7 @@ namespace SamplePoint
 			this.menuItem9.Index = 5;
 			this.menuItem9.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
 			this.menuItem12,
-			this.muZoomAdder,
+			this.mnuZoomAdder,
 			this.menuItem15,
 			this.mnuTracker});
 			this.menuItem9.Text = "Display";
@@ -1437,10 +1437,10 @@ namespace SamplePoint
 			this.mnuDualOff.Text = "Off";
 			this.mnuDualOff.Click += new System.EventHandler(this.mnuDualOff_Click);
 			// 
-			// muZoomAdder
+			// mnuZoomAdder
 			// 
-			this.muZoomAdder.Index = 1;
-			this.muZoomAdder.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
+			this.mnuZoomAdder.Index = 1;
+			this.mnuZoomAdder.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
 			this.mnun8,
 			this.mnun6,
 			this.mnun4,
@@ -1450,8 +1450,8 @@ namespace SamplePoint
 			this.mnu4,
 			this.mnu6,
 			this.mnu8});
-			this.muZoomAdder.Text = "Zoom Adder";
-			this.muZoomAdder.Visible = false;
+			this.mnuZoomAdder.Text = "Zoom Adder";
+			this.mnuZoomAdder.Visible = false;
 			// 
 			// mnun8
 			// 
@@ -1556,7 +1556,7 @@ namespace SamplePoint
 			this.menuItem2,
 			this.menuItem11,
 			this.menuItem7,
-			this.muCkUpdate,
+			this.mnuCkUpdate,
 			this.menuItem3});
 			this.menuItem4.Text = "Help";
 			// 
@@ -1578,11 +1578,11 @@ namespace SamplePoint
 			this.menuItem7.Text = "Get Acrobat Reader";
 			this.menuItem7.Click += new System.EventHandler(this.menuItem7_Click);
 			// 
-			// muCkUpdate
+			// mnuCkUpdate
 			// 
-			this.muCkUpdate.Index = 3;
-			this.muCkUpdate.Text = "Check for Update";
-			this.muCkUpdate.Click += new System.EventHandler(this.muCkUpdate_Click);
+			this.mnuCkUpdate.Index = 3;
+			this.mnuCkUpdate.Text = "Check for Update";
+			this.mnuCkUpdate.Click += new System.EventHandler(this.mnuCkUpdate_Click);
 			// 
 			// menuItem3
 			// 

@@ -249,7 +249,7 @@ public class PointTests
 			Key(f, Keys.Down);
 			f.OnMouseWheel(Pbox(f), new MouseEventArgs(MouseButtons.None, 0, 0, 0, 120));
 			UI.Menu(f, "mnuLoadDefault").PerformClick();
-			UI.Menu(f, "munLoadCustom").PerformClick();
+			UI.Menu(f, "mnuLoadCustom").PerformClick();
 		});
 		Assert.Equal(Enumerable.Repeat("ERROR|You must first select an Excel SamplePoint DataBase!", 2), said);
 		Make.Open(Make.Survey(1), null, f);

@@ -69,9 +69,9 @@ public class ProgramTests
 			Assert.Contains("This is version 1.60 and version 1.61 is available.", said);
 			Assert.DoesNotContain("automatically connected", said);
 			version = "SamplePoint 1.60\n";
-			Assert.Equal("Verion is current|You already have the latest version.", UI.Modal(() => UI.Menu(f, "muCkUpdate").PerformClick()).Single());
+			Assert.Equal("Verion is current|You already have the latest version.", UI.Modal(() => UI.Menu(f, "mnuCkUpdate").PerformClick()).Single());
 			server.Stop();
-			said = UI.Modal(() => UI.Menu(f, "muCkUpdate").PerformClick()).Single();
+			said = UI.Modal(() => UI.Menu(f, "mnuCkUpdate").PerformClick()).Single();
 			Assert.StartsWith("Internet ERROR|Unable to connect to the version data on the internet.", said);
 			f.Close();
 		}
