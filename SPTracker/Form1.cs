@@ -172,7 +172,7 @@ namespace SPTracker
 
         Rectangle rec = Screen.PrimaryScreen.WorkingArea;
         int maxImageWidth = rec.Width;
-        int maxImageHeight = (int)(Screen.PrimaryScreen.WorkingArea.Height);
+        int maxImageHeight = Screen.PrimaryScreen.WorkingArea.Height;
 
 	maxImageWidth-=(100);
 	maxImageHeight-=(125);
@@ -191,8 +191,6 @@ namespace SPTracker
             W = (int)(pwidth /hscale);
             if (W > Wmax)
             {
-                int Wtemp;
-                Wtemp = W;
                 W = Wmax;
             }
         }
@@ -201,8 +199,6 @@ namespace SPTracker
             H = (int)(pheight /wscale);
             if (H > Hmax)
             {
-                int Htemp;
-                Htemp = H;
                 H = Hmax;
             }
         }
@@ -320,7 +316,7 @@ namespace SPTracker
 		}
 
             }
-            catch (Exception e) { e.ToString(); CUR_IMAGE_PATH = null; pbox.Image = null; return; }
+            catch (Exception) { CUR_IMAGE_PATH = null; pbox.Image = null; return; }
 
 		loadMore(BIG_CUR_IMAGE);
     }
@@ -329,7 +325,7 @@ namespace SPTracker
             int X, Y;
             double zoom;
             int zX, smallw;
-            int zY, smallh;
+            int zY;
             double scaleZ;
 
 
@@ -372,7 +368,6 @@ namespace SPTracker
         int ZZ=(int)zoom;
         txtZoom.Text = ZZ.ToString();
         ZOOM = (int)zoom;
-        zoom *= scaleZ;
 
 
 	if ((chkBlock.Checked == true)&&(ZZ > 4))
@@ -382,7 +377,6 @@ namespace SPTracker
         }
 
         Size siz = BIG_CUR_IMAGE.Size;
-        Size sz = pbox.Size;
 
         int largeWidth, largeHeight;
 
@@ -395,13 +389,12 @@ namespace SPTracker
         scaleZ = (double)W / (double)siz.Width;
 
         double tempZX, XX;
-        double tempZY, YY;
-        int smallX, smallY;
-        int largeX, largeY, largeZ, largeZH;
+        double tempZY;
+        int largeX, largeY, largeZ;
 
         tempZX = (double)largeWidth / (double)ZZ;
         smallw = (int)(tempZX + 0.5);
-        XX = (double)X / (double)scaleZ;
+        XX = X / scaleZ;
         tempZX = XX - (largeWidth / (2 * ZZ));
         largeX = (int)(tempZX + 0.5);
 
@@ -410,7 +403,7 @@ namespace SPTracker
 
 
         largeZ = (int)((double)largeHeight / (double)ZZ);
-        tempZY = (double)Y / (double)scaleZ;
+        tempZY = Y / scaleZ;
         tempZY = tempZY - (largeHeight / (2 * ZZ));
         largeY = (int)(tempZY + 0.5);
 
@@ -428,8 +421,6 @@ namespace SPTracker
         destRect = new Rectangle(0, 0, width2, height2);
         gr.DrawImage(input,destRect,srcRect.X,srcRect.Y,srcRect.Width,srcRect.Height,GraphicsUnit.Pixel);
         gr.Dispose();
-	largeWidth = siz.Width;
-	largeHeight = siz.Height;
 	input = bmp;
 	width2 = pbox.Width;
 	height2 = pbox.Height;
@@ -448,22 +439,17 @@ namespace SPTracker
         double zoom = ZOOM;
         if (zoom <1) zoom=1;
         int ZZ=(int)zoom;
-        zoom *= scale;
-
-        int startM = Environment.TickCount;
 
         pbox.Image = BIG_CUR_IMAGE;
         int largeWidth, largeHeight;
         Size siz = pbox.Image.Size;
-        Size sz = pbox.Size;
         largeWidth = siz.Width;
         largeHeight = siz.Height;
         SetSize(largeWidth, largeHeight);
 
         double tempZX, XX;
-        double tempZY, YY;
-        int smallX, smallY;
-        int largeX, largeY, largeZ, largeZH, largeZW;
+        double tempZY;
+        int largeX, largeY, largeZH, largeZW;
 
         tempZX = (double)largeWidth / (double)ZZ;
         largeZW = (int)(tempZX + 0.5);
@@ -476,8 +462,8 @@ namespace SPTracker
         XZ1 = (int)(largeX * scale + 0.5);
         XZ2 = (int)((largeX + largeZW) * scale + 0.5);
         largeZH = (int)((double)largeHeight / (double)ZZ);
-        tempZY = (double)Y / scale;
-        tempZY = tempZY - (double)(largeHeight / (2 * ZZ));
+        tempZY = Y / scale;
+        tempZY = tempZY - (largeHeight / (2 * ZZ));
         largeY = (int)(tempZY + 0.5);
         if (largeY < 0) largeY = 0;
         if ((largeY + largeZH) > largeHeight) largeY = largeHeight - largeZH;
@@ -499,7 +485,6 @@ namespace SPTracker
         Bitmap bmp2 = new Bitmap(pbox.Width, pbox.Height);
         int W1, H1;
         int W2 = pbox.Width / width2;
-        int H2 = pbox.Height / height2;
 	if (W2 > 0)
 	{
         int dX = (pbox.Width - W2 * width2) / 2;
@@ -541,9 +526,8 @@ namespace SPTracker
                     {
                         bmpBob.SetPixel(x + i, y + j, p);
                     }
-                    catch (Exception e)
+                    catch (Exception)
                     {
-                        e.ToString();
                     }
                 }
             }
@@ -564,8 +548,6 @@ namespace SPTracker
 
             Bitmap originalBitmap = BIG_CUR_IMAGE;
             byte[] bitmapBytes = BitmapDataFromBitmap(originalBitmap);
-            int originalWidth = originalBitmap.Width;
-            int originalHeight = originalBitmap.Height;
 	    int i;
 
 	    count = bitmapBytes.Length;
@@ -590,7 +572,7 @@ namespace SPTracker
         public static Bitmap BitmapFromBitmapData(byte[] BitmapData)
         {
             System.IO.MemoryStream streamBitmap = new System.IO.MemoryStream(BitmapData);
-            return new Bitmap((System.IO.Stream)streamBitmap);
+            return new Bitmap(streamBitmap);
         }
 
         public static byte[] BitmapDataFromBitmap(Bitmap objBitmap)
@@ -604,11 +586,11 @@ namespace SPTracker
             double res2;
             if (AddValue > 0)
             {
-                res2 = (((double)DataValue) * 1.08);
+                res2 = DataValue * 1.08;
                 if (res2 > 255) res2 = 255;
                 return (byte)res2;
             }
-            res2 = ((double)DataValue * 0.92);
+            res2 = DataValue * 0.92;
             return (byte)res2;
         }
 
@@ -621,8 +603,6 @@ namespace SPTracker
 
             Bitmap originalBitmap = BIG_CUR_IMAGE;
             byte[] bitmapBytes = BitmapDataFromBitmap(originalBitmap);
-            int originalWidth = originalBitmap.Width;
-            int originalHeight = originalBitmap.Height;
 	    int i;
 
 	    count = bitmapBytes.Length-54;

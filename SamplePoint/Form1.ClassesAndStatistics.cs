@@ -623,7 +623,7 @@ namespace SamplePoint
             {
                 for (nz = 1; nz <= key_count; nz++)
                 {
-                    ErrorDist[(int)z,(int)nz] = -101001010;
+                    ErrorDist[(int)z,nz] = -101001010;
                 }
             }
             pbOut.Visible = true;
@@ -938,7 +938,7 @@ namespace SamplePoint
                          N_1 = keycount - 1;
                      }
                      diff = diff / N_1;
-                     Stdv[(int)z] = (double)Math.Sqrt(diff);
+                     Stdv[(int)z] = Math.Sqrt(diff);
                  }
              }  // end of stdv calc
              pbOut.Visible = false;
@@ -1262,7 +1262,7 @@ namespace SamplePoint
             errMsg = errMsg + "\nA total of " + totCount.ToString() + " cells were processed.\n";
             // Gives the milliseconds per processed cell. If no cells were read, totCount is 0 and
             // the result is infinite or NaN, not an exception.
-            double EntireMsec = (double)(ds * 1000.0) / (double)(totCount);
+            double EntireMsec = (ds * 1000.0) / (double)(totCount);
 
             String MsecPerCell = String.Format("{0:f2}",EntireMsec);
             errMsg = errMsg + "This is " + MsecPerCell + " msec per cell.\n\n";
@@ -1333,9 +1333,8 @@ namespace SamplePoint
                 }
                 dtr = db.GetRec(sqlStr);
             }
-            catch (Exception exs)
+            catch (Exception)
             {
-                str = exs.ToString();
                 dtr.Close();
                 return null;
             }
@@ -1352,9 +1351,8 @@ namespace SamplePoint
                         str = dtr.GetString(dtr.GetOrdinal("Point" + k.ToString()));
                         DB[k] = str;
                     }
-                    catch (Exception ex)
+                    catch (Exception)
                     {
-                        str = ex.ToString();
                         continue;
                     }
                 }  // for k<gridsize
@@ -1393,9 +1391,8 @@ namespace SamplePoint
                 }            
                 dtr = db.GetRec(sqlStr);
             }
-            catch (Exception exx)
+            catch (Exception)
             {
-                str = exx.ToString();
                 dtr.Close();
                 return ("NA");
             }
@@ -1404,9 +1401,8 @@ namespace SamplePoint
             {
                 itemName = dtr.GetString(dtr.GetOrdinal("IMAGE"));
             }
-            catch (Exception exIn)
+            catch (Exception)
             {
-                str = exIn.ToString();
                 dtr.Close();
                 return ("NA");
             }
@@ -1426,17 +1422,15 @@ namespace SamplePoint
                 // value as text for sheets that store GridSize as a string.
                 siz = (int)dtr.GetDouble(dtr.GetOrdinal("GridSize"));
             }
-            catch (Exception exIt)
+            catch (Exception)
             {
-                str = exIt.ToString();
                 try
                 {
                     str = dtr.GetString(dtr.GetOrdinal("GridSize"));
                     siz = int.Parse(dtr.GetString(dtr.GetOrdinal("GridSize")));
                 }
-                catch (Exception ex3)
+                catch (Exception)
                 {
-                    str = ex3.ToString();
                     dtr.Close();
                     return ("NA");
                 }

@@ -1103,7 +1103,6 @@ public partial class Form1 : System.Windows.Forms.Form{
 		int ZI=0;
                if (STATE == state.NO_DATABASE || STATE == state.NO_IMAGE){return;}
 
-		e.ToString();
 		if( e.Delta < 0 ){
 			try{
 				z = System.Double.Parse(txtZoom.Text);
@@ -1184,8 +1183,8 @@ public partial class Form1 : System.Windows.Forms.Form{
 	                // On a grid the pin number is split into a column index X (Point / (N-1)) and
 	                // a row index i (Point % (N-1)). Example: N=5 and Point 9 give X=2 and i=1. N
 	                // must be above 1 here, or the modulo divides by zero.
-	                i = ((System.Int32) (Point % (LN)));
-	                X = ((System.Int32) ((Point / (LN))));
+	                i = Point % LN;
+	                X = Point / LN;
 	        }else {
 		        // Random points are stored one per index, so the same index serves for x and y,
 		        // and the current point P is used rather than the Point argument.
@@ -1255,7 +1254,7 @@ public partial class Form1 : System.Windows.Forms.Form{
 		// bytes after them go through ChangeData. max is width*height*4, one byte per channel of a
 		// 32-bit pixel.
 		for (QQ = 54; QQ<max; QQ++) {
-			arrayB[QQ] = ChangeData((Byte) arrayB[QQ], x);
+			arrayB[QQ] = ChangeData(arrayB[QQ], x);
 		}
 		tempBM = BitmapFromBitmapData(arrayB);
 		BIG_CUR_IMAGE = tempBM;
@@ -1266,11 +1265,11 @@ public partial class Form1 : System.Windows.Forms.Form{
 		NW = (int)(BIG_CUR_IMAGE.Width*CUR_SCALE);
 		NH = (int)(BIG_CUR_IMAGE.Height*CUR_SCALE);
 		Map = new System.Drawing.Bitmap(NW, NH);
-		newB = System.Drawing.Graphics.FromImage((System.Drawing.Image)Map);
-		newB.DrawImage((System.Drawing.Image)BIG_CUR_IMAGE, 0, 0, NW, NH);
+		newB = System.Drawing.Graphics.FromImage(Map);
+		newB.DrawImage(BIG_CUR_IMAGE, 0, 0, NW, NH);
 		newB.Dispose();
 		CUR_IMAGE = Map;
-		pbox.Image = (System.Drawing.Image)CUR_IMAGE;
+		pbox.Image = CUR_IMAGE;
 		// Redrawing CUR_IMAGE drops the pins, so once sampling has begun the ring, the active
 		// cross and the saved marks are drawn again.
 		if (BEGIN) {

@@ -321,8 +321,6 @@ namespace SamplePoint
 			}
 			catch(Exception ex)
 			{
-				ex.ToString();
-
 				MessageBox.Show("Error reading the database.\n\n"+ex.ToString());
 				STATE=state.NO_IMAGE;
 				btnNextRunning=false;
@@ -395,9 +393,8 @@ namespace SamplePoint
 				}
 				dtr=db.GetRec(QRY);
 			}
-			catch(Exception e)
+			catch(Exception)
 			{
-				e.ToString();
 				chg_load_state(load_state.NOT_LOADED);
 				btnNext.BackColor=Color.PapayaWhip;
 				alive=false;
@@ -457,7 +454,6 @@ namespace SamplePoint
 			}
 			catch(Exception ex)
 			{
-				ex.ToString();
 				MessageBox.Show("This is a badly formed database!!!"+
 					"\nSee the help for setting up the database.\n\n"+ex.ToString());
 				STATE=state.IDLE;
@@ -476,9 +472,8 @@ namespace SamplePoint
 					KEY_EXISTS=true;
 					KEY_is_STR=false;
 				}
-				catch(Exception ex)
+				catch(Exception)
 				{
-					ex.ToString();
 					try
 					{
 						dtr.GetString(dtr.GetOrdinal("KEY"));
@@ -676,9 +671,8 @@ namespace SamplePoint
 						{NEXT_KEY=Double.Parse(dtr.GetString(dtr.GetOrdinal("KEY")));}
 					}
 				}
-				catch(Exception e)
+				catch(Exception)
 				{
-					e.ToString();
 					if(nxt)return false;dtr.Close();db.Close();
 					MessageBox.Show("You have exhausted all the images!");
 					STATE=state.NO_IMAGE;return false;
@@ -688,9 +682,8 @@ namespace SamplePoint
 				{
 					ImageName=dtr.GetString(dtr.GetOrdinal("IMAGE"));
 				}
-				catch(Exception e)
+				catch(Exception)
 				{
-					e.ToString();
 					if(nxt)return false;
 					string err="Image is missing from KEY = "+KEY;
 					MessageBox.Show(err);

@@ -469,7 +469,6 @@ namespace SamplePoint
             double c;
             string msg;
             int x, y, xsize, ysize;
-            Size iz;
             int zoomX, zoomY;
 
             Bitmap z, z2;
@@ -490,12 +489,11 @@ namespace SamplePoint
 
             pbox2.Visible = false;
             // ZDIFF shifts the zoom and the result is kept at 1 or more: Z = 3 with ZDIFF = -8
-            // gives 1. zoomX takes the whole part before Z is multiplied by scale.
+            // gives 1. zoomX takes the whole part.
             Z += ZDIFF;
             if (Z < 1) { Z = 1; }
 
             zoomX = (int)(Z);
-            Z = Z * scale;
             // Only do the Z if we are NOT doing the blur
             if (chkBlock.Checked && zoomX > 4)
             {
@@ -506,8 +504,6 @@ namespace SamplePoint
             }
 
             sz = BIG_CUR_IMAGE.Size;
-
-            iz = pbox2.Size;
 
             cImage_Width = sz.Width;
             cImage_Height = sz.Height;
@@ -568,10 +564,6 @@ namespace SamplePoint
             g.DrawImage(z, r2, r1.X, r1.Y, r1.Width, r1.Height, GraphicsUnit.Pixel);
             g.Dispose();
 
-
-            // Necessary because zoomY will differ from zoomX
-            cImage_Width = sz.Width;
-            cImage_Height = sz.Height;
 
             sourceImage = z2;
             destWidth = pbox2.Width;
@@ -748,7 +740,7 @@ namespace SamplePoint
 
         private void send(String str)
         {
-            byte[] msg = new byte[1024];     //create a new datagram packet
+            byte[] msg;
 
             if (!SPTRACK) { return; }
             // Every message pauses the calling thread before sending. These handlers run on the UI

@@ -24,8 +24,8 @@ namespace SamplePoint
 			int zwidth, sx, i, sy;
 			int tmpZX, tmpZY;			
 			
-			// These values are saved before Z and scale change. zoom2 gets the values from before
-			// this call, and BigZoom gets the scale from before it.
+			// These values are saved before scale changes. zoom2 gets the values from before this
+			// call, and BigZoom gets the scale from before it.
 			first = true;
 			tmpZX = ZX;
 			tmpZY = ZY;
@@ -36,7 +36,6 @@ namespace SamplePoint
 			// caller shown clamps ZOOM to at least 1 before calling.
 			int ppp = (int) Z;
 			ZOOM = (int) Z;			
-			Z *= scale;
 			is_zoomed = true;
 
 			// Above zoom 4 with the block option checked, BigZoom copies each pixel as a solid
@@ -52,11 +51,8 @@ namespace SamplePoint
 				return;
 			}
 
-			pbox.Image = (Image) BIG_CUR_IMAGE;
-			Size s = new System.Drawing.Size();
-			s = this.pbox.Image.Size;
-			Size sz = new System.Drawing.Size();
-			sz = pbox.Size;
+			pbox.Image = BIG_CUR_IMAGE;
+			Size s = this.pbox.Image.Size;
 
 			width = s.Width;
 			height = s.Height;
@@ -120,10 +116,7 @@ namespace SamplePoint
 			graphicImage.Dispose();
 
 			// show it on the screen...
-			pbox.Image = (Image) bmpZoomSection;
-			
-			width = s.Width;
-			height = s.Height;
+			pbox.Image = bmpZoomSection;
 
 			// scale is now display width per zoomed-section pixel. k is kept as the ratio pscale /
 			// scale, the same way reload computes it.
@@ -143,7 +136,7 @@ namespace SamplePoint
 			Grap.DrawImage(bmpZoomed,0,0,bmpZoomed2.Width,bmpZoomed2.Height);
 			Grap.Dispose();
 
-			pbox.Image = (Image) bmpZoomed2;
+			pbox.Image = bmpZoomed2;
 
 			// GC.Collect is called because each zoom allocates full-size bitmaps, and the ones
 			// replaced in the picture box are not disposed.
@@ -179,8 +172,8 @@ namespace SamplePoint
 
 			clear();
 
-			pbox.Image = (Image) CUR_IMAGE;
-			pbox2.Image = (Image) CUR_IMAGE;
+			pbox.Image = CUR_IMAGE;
+			pbox2.Image = CUR_IMAGE;
 
 
 			scale = CUR_SCALE;
@@ -229,7 +222,6 @@ namespace SamplePoint
 				W = (int) (pwidth/yr);
 				if(W > Wmax)
 				{
-					W = W;
 					W = Wmax;
 				}
 			}
@@ -239,7 +231,6 @@ namespace SamplePoint
 				H = (int) (pheight/xr);
 				if(H > Hmax)
 				{
-					H = H;
 					H = Hmax;
 				}
 			}
@@ -402,11 +393,7 @@ namespace SamplePoint
 
 			double yr, xr;
 			int wmax, hmax;
-			int w;
 
-			Rectangle screen = System.Windows.Forms.Screen.PrimaryScreen.WorkingArea;
-			wmax = screen.Width;
-			wmax -= 100;
 			hmax = Hmax;
 			wmax = Wmax;
 
@@ -415,14 +402,12 @@ namespace SamplePoint
 
 			xr = pwidth / (double) Wmax;
 			yr = pheight / (double) hmax;
-			w = wmax;
 
 			if(yr > xr)
 			{
 				wmax = (int) (pwidth/yr);
 				if(wmax > Wmax)
 				{
-					wmax = wmax; 
 					wmax = Wmax;
 				}
 			}
@@ -984,9 +969,9 @@ namespace SamplePoint
 			int time = System.Environment.TickCount;
 			
 			if(origpbox == true) 
-				pbox.Image = (Image) BIG_CUR_IMAGE;
+				pbox.Image = BIG_CUR_IMAGE;
 			else
-				pbox2.Image = (Image) BIG_CUR_IMAGE;
+				pbox2.Image = BIG_CUR_IMAGE;
 			
 			Size s;
 			if(origpbox == true) 
@@ -1030,9 +1015,9 @@ namespace SamplePoint
 			// Option 1:  The quick and dirty way...draw rectangle on screen
 			Bitmap bmpZoomed;
 			if(origpbox == true)
-				bmpZoomed = (Bitmap) BIG_CUR_IMAGE;
+				bmpZoomed = BIG_CUR_IMAGE;
 			else 
-				bmpZoomed = (Bitmap) BIG_CUR_IMAGE;
+				bmpZoomed = BIG_CUR_IMAGE;
 
 			int iResWidth = zwidth;
 			int iResHeight = i;
@@ -1052,9 +1037,9 @@ namespace SamplePoint
 
 			// show it on the screen...
 			if(origpbox == true)
-				pbox.Image = (Image) bmpZoomSection;
+				pbox.Image = bmpZoomSection;
 			else
-				pbox2.Image = (Image) bmpZoomSection;
+				pbox2.Image = bmpZoomSection;
 
 			Bitmap bmpZoomed2;
 			if(origpbox == true)
@@ -1139,15 +1124,15 @@ namespace SamplePoint
 				}
 
 				if(origpbox == true)
-					pbox.Image = (Image) bmpZoomed2;
+					pbox.Image = bmpZoomed2;
 				else
-					pbox2.Image = (Image) bmpZoomed2;
+					pbox2.Image = bmpZoomed2;
 			}
 			else
 				if(origpbox)
-					pbox.Image = (Image) bmpZoomSection;
+					pbox.Image = bmpZoomSection;
 				else
-					pbox2.Image = (Image) bmpZoomSection;
+					pbox2.Image = bmpZoomSection;
 
 			GC.Collect();
 		}
@@ -1312,9 +1297,8 @@ namespace SamplePoint
 					{
 						bmpBob.SetPixel(x+i, y+j, p);
 					}
-					catch(Exception e)
+					catch
 					{
-						string jj = e.ToString();
 					}
 				}
 			}
