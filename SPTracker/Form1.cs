@@ -72,7 +72,7 @@ namespace SPTracker
             {
                 client = new UdpClient(9023);
                 endpt = new IPEndPoint(IPAddress.Any, 0);
-                timer.Interval = 5;
+                timer.Interval = T;
                 timer.Enabled = true;
 		ZDIFF=4;
                 if (debug==true) txtOut.Visible = true;

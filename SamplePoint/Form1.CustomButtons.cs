@@ -596,7 +596,7 @@ public partial class Form1 : System.Windows.Forms.Form{
 		btn9.BackColor = System.Drawing.Color.SaddleBrown;
 		btn9.Refresh();
 		System.GC.Collect();
-		System.Threading.Thread.Sleep(0);
+		System.Threading.Thread.Sleep(delay);
 		btn9.BackColor= System.Drawing.Color.Tan;
 		moveOne();
 	}

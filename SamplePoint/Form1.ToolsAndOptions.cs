@@ -708,7 +708,7 @@ namespace SamplePoint
                 if (sock != null) { sock.Close(); }
                 sock = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
                 //create the end point
-                endpt = new IPEndPoint(IPAddress.Parse("127.0.01"), 9023);
+                endpt = new IPEndPoint(IPAddress.Parse("127.0.0.1"), 9023);
                 //allow socket broadcasting
                 sock.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.Broadcast, 1);
             }

@@ -312,9 +312,9 @@ namespace SamplePoint
                     S2.Visible = true;
                     N2.Visible = false;
 
-                    // The literal 2 here equals MERounding. This slot reads the average before
-                    // setting the label, which leaves the result the same.
-                    tmp = System.Math.Round(ave[k], 2);
+                    // This slot reads the average before setting the label, which leaves the
+                    // result the same.
+                    tmp = System.Math.Round(ave[k], MERounding);
                     A2.Text = tmp.ToString();
                     A2.Visible = true;
 
