@@ -20,7 +20,7 @@ namespace SamplePoint
 			int width, height;
 			double ClickScale;
 
-			double tmp_Z, tmp_scale;
+			double tmp_scale;
 			int zwidth, sx, i, sy;
 			int tmpZX, tmpZY;			
 			
@@ -29,7 +29,6 @@ namespace SamplePoint
 			first = true;
 			tmpZX = ZX;
 			tmpZY = ZY;
-			tmp_Z = Z;
 			tmp_scale = scale;
 
 			// A zoom value below 1 would make ppp zero and divide by zero further down. Every
@@ -47,7 +46,7 @@ namespace SamplePoint
 
 				BigZoom(tmpZX, tmpZY, true, scale);
 				txtOut.Text = (System.Environment.TickCount - time).ToString() +" ms";
-				zoom2(X, Y, tmp_Z, tmp_scale, tmpZX, tmpZY);
+				zoom2(X, Y, Z, tmp_scale, tmpZX, tmpZY);
 				return;
 			}
 
@@ -140,7 +139,7 @@ namespace SamplePoint
 
 			// GC.Collect is called because each zoom allocates full-size bitmaps, and the ones
 			// replaced in the picture box are not disposed.
-			zoom2(X, Y, tmp_Z, tmp_scale, tmpZX, tmpZY);
+			zoom2(X, Y, Z, tmp_scale, tmpZX, tmpZY);
 			GC.Collect();
 
 			// The state is kept as MEAS_MADE if a measurement was made. Any other state becomes
